@@ -1,0 +1,13 @@
+#!/usr/bin/env bash
+# ./start.sh [login]: starts the database (keeping its data), builds and runs the workspace.
+set -e
+source "$(dirname "$0")/setup.sh"
+ensure_packages
+db_start
+db_load workspace
+cd "$ROOT"
+dotnet build src/WorkSpace.csproj -nologo -v q
+dotnet build stubs/WebApi/WebApi.csproj -nologo -v q
+webapi_start 54330 workspace
+if [ -n "$DISPLAY" ]; then mono src/bin/Debug/net48/WorkSpace.exe "$@"
+else xvfb-run -a mono src/bin/Debug/net48/WorkSpace.exe "$@"; fi
