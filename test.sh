@@ -9,4 +9,4 @@ db_load workspace_test fresh
 cd "$ROOT"
 dotnet build WorkSpace.sln -nologo -v q
 webapi_start 54331 workspace_test
-xvfb-run -a dotnet test WorkSpace.sln --no-build -nologo
+xvfb-run -a dotnet test WorkSpace.sln --no-build -nologo --blame-hang-timeout 5m

@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Windows.Forms;
 using Shared;
 
 namespace WorkSpace
@@ -14,6 +15,7 @@ namespace WorkSpace
         static void Main(string[] args)
         {
             Tools oTools = new Tools(args.Length > 0 ? args[0] : ConfigurationManager.AppSettings["LoginName"]);
+            Application.Run(new frmWorkspaceMainUI(ref oTools));
         }
     }
 }

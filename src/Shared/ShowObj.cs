@@ -12,7 +12,10 @@ namespace Shared
         /// </summary>
         public int Show(int iDocVersionId, ref string rsRetMessage)
         {
-            return 1; // TODO-LEAD frmDocDetails
+            Tools oTools = oOwner;
+            using (Document.frmDocDetails oFrmDocDetails = new Document.frmDocDetails(ref oTools, iDocVersionId, -1))
+                oFrmDocDetails.ShowDialog();
+            return 1;
         }
 
         /// <summary>

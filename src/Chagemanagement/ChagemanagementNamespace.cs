@@ -1,0 +1,7 @@
+namespace Chagemanagement
+{
+    // The namespace is imported by frmWorkspaceMainUI.4.cs.
+    internal static class ChagemanagementNamespace
+    {
+    }
+}

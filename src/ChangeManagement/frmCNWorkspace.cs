@@ -1,0 +1,18 @@
+using DevExpress.XtraNavBar;
+using Shared;
+
+namespace ChangeManagement
+{
+    /// <summary>
+    /// The change notes pending with me.
+    /// </summary>
+    public class frmCNWorkspace : frmWorkspacePane
+    {
+        public frmCNWorkspace(int iObjId, ref Tools roTools, ref NavBarControl rnbcWorkspace, ref NavBarControl rnbcContainer)
+            : base(iObjId, ref roTools, ref rnbcWorkspace, "frmCNWorkspace", "DCN", 5) { }
+
+        public void DisplayCNWorkspaceDetails() { DisplayItems(); }
+
+        public void AutoRefresh() { RefreshItems(); }
+    }
+}

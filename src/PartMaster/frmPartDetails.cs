@@ -1,0 +1,28 @@
+using System;
+using System.Data;
+using Shared;
+
+namespace PartMaster
+{
+    /// <summary>
+    /// The details of a part (PART_MSTR) and the routing of the workflow rows handed in.
+    /// </summary>
+    public class frmPartDetails : frmObjectDetails
+    {
+        public int CalledFromWorkspace;
+        public DataSet WorkFlowData;
+        private int iPartId;
+
+        public frmPartDetails(int iPartId, ref Tools roTools) : base(ref roTools, "Part Details")
+        {
+            this.iPartId = iPartId;
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            ShowRecord("SELECT * FROM PART_MSTR WHERE PART_ID = @P0", iPartId);
+            ShowRouting(WorkFlowData);
+        }
+    }
+}

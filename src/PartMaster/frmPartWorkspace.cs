@@ -1,0 +1,34 @@
+using System;
+using System.Data;
+using DevExpress.XtraNavBar;
+using Shared;
+
+namespace PartMaster
+{
+    /// <summary>
+    /// The parts pending with me.
+    /// </summary>
+    public class frmPartWorkspace : frmWorkspacePane
+    {
+        /// <summary>
+        /// 1: the details are shown below the grid.
+        /// </summary>
+        public readonly int DisplayWorkflowPane = 1;
+
+        public frmPartWorkspace(ref Tools roTools, ref NavBarControl rnbcWorkspace, ref NavBarControl rnbcContainer)
+            : base(-1, ref roTools, ref rnbcWorkspace, "frmPartWorkspace", "PRT", 8) { }
+
+        public void DisplayPartDetails() { DisplayItems(); }
+
+        public void AutoRefreshWS() { RefreshItems(); }
+
+        protected override DataSet ReadItems()
+        {
+            DataSet oDs = null;
+            string sErr = string.Empty;
+            string[] asRights = new string[2];
+            if (new PartTools(ref oTools).GetPartWorkspaceData(string.Empty, string.Empty, ref oDs, 0, ref sErr, ref asRights) != 1) throw new Exception(sErr);
+            return oDs;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Search
+{
+    public class CommomSearch
+    {
+        public enum SearhModule { AllTask_More_Search }
+    }
+}

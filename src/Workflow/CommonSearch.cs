@@ -1,0 +1,54 @@
+using System;
+using System.Data;
+using Shared;
+
+namespace Workflow
+{
+    public class CommonSearch
+    {
+        public int WS_CalledFromOutBox;
+        public int iSelectedSequence = -1;
+
+        private Tools oTools;
+
+        public CommonSearch(ref Tools roTools)
+        {
+            oTools = roTools;
+        }
+
+        /// <summary>
+        /// Shows the workflow of the object of the first row in a dialog and returns 1; returns 3
+        /// for a part, whose details the caller shows instead, and -1 with the message in rsErr
+        /// when the object has no workflow or reading it fails.
+        /// </summary>
+        public int ShowWorkFlow(cWorkFlow.DefaultWorkflowTab eTab, DataSet oDsObjects, cWorkFlow.SendUIOption eUIOption, ref string rsErr)
+        {
+            bool bHasWF = false;
+            int iRunId = 0;
+            try
+            {
+                DataRow oRow = oDsObjects.Tables[0].Rows[0];
+                if (oRow["OBJECT_TYPE"].ToString() == "PRT") return 3;
+                if (new cWorkFlow(ref oTools).HasWorkFlow(Convert.ToInt32(oRow["OBJECT_ID"]), oRow["OBJECT_TYPE"].ToString(), ref bHasWF, ref iRunId, ref rsErr) != 1) return -1;
+                if (!bHasWF)
+                {
+                    rsErr = "Selected item does not have a workflow.";
+                    return -1;
+                }
+                using (frmWorkspacePreview oPreview = new frmWorkspacePreview(ref oTools))
+                {
+                    oPreview.iObjId = Convert.ToInt32(oRow["OBJECT_ID"]);
+                    oPreview.sObjType = oRow["OBJECT_TYPE"].ToString();
+                    oPreview.LoadWF();
+                    oPreview.ShowDialog();
+                }
+                return 1;
+            }
+            catch (Exception ex)
+            {
+                rsErr = ex.Message;
+                return -1;
+            }
+        }
+    }
+}
