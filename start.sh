@@ -1,9 +1,11 @@
 #!/usr/bin/env bash
 # ./start.sh [login]: starts the database (keeping its data), builds and runs the workspace.
+# The database keeps running afterwards, so that its data can be changed between runs.
 set -e
 source "$(dirname "$0")/setup.sh"
 ensure_packages
 db_start
+STARTED_DB=0
 db_load workspace
 cd "$ROOT"
 dotnet build src/WorkSpace.csproj -nologo -v q
