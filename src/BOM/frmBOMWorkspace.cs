@@ -1,5 +1,3 @@
-using System;
-using System.Data;
 using DevExpress.XtraNavBar;
 using Shared;
 
@@ -21,14 +19,5 @@ namespace BOM
         public void DisplayBOMDetails() { DisplayItems(); }
 
         public void AutoRefreshWS() { RefreshItems(); }
-
-        protected override DataSet ReadItems()
-        {
-            DataSet oDs = null;
-            string sErr = string.Empty;
-            string[] asRights = new string[2];
-            if (new BOMUtilities(ref oTools).GetBOMWorkspaceData(string.Empty, string.Empty, ref oDs, 0, ref sErr, ref asRights) != 1) throw new Exception(sErr);
-            return oDs;
-        }
     }
 }

@@ -186,7 +186,8 @@ namespace Shared
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                oDsItems = ReadItems();
+                oDsItems = new DataSet();
+                oDsItems.Tables.Add(oTools.GetParameterisedData(sSql, oTools.LoginName, sObjectType));
                 ShowItems();
             }
             catch (Exception exp)
@@ -197,13 +198,6 @@ namespace Shared
             {
                 Cursor.Current = Cursors.Default;
             }
-        }
-
-        protected virtual DataSet ReadItems()
-        {
-            DataSet oDs = new DataSet();
-            oDs.Tables.Add(oTools.GetParameterisedData(sSql, oTools.LoginName, sObjectType));
-            return oDs;
         }
 
         protected void ShowItems()

@@ -99,6 +99,14 @@ namespace WorkSpace.Tests
                 Assert.Equal(2, F<TreeList>(f, "xtlWrenchFolder").FocusedNode.GetValue("WS_FOLDER_ID"));
                 Assert.Equal("Workspace - Task", f.Text);
                 Assert.Equal(3, F<GridView>(F<object>(f, "oFrmTaskWorkspace"), "gvItems").RowCount);
+
+                // A submittal refresh counts the active submittals of the login again.
+                foreach (string s in new[] { "1, 0", "1, 1", "0, 0" })
+                    Run("INSERT INTO SUBMITTAL_RECIPIENTS VALUES (" + Id("INSERT INTO SUBMITTAL_MST (SUBMITTAL_NO, SUBMITTAL_STATUS, CREATED_BY) VALUES ('S', " + s[0] + ", N'x') RETURNING SUBMITTAL_ID")
+                        + ", " + Q(sLogin) + ", " + s[3] + ")");
+                o.RefreshWorkspace_Event(Tools.RefreshWS.Submittals);
+                Assert.Equal("Submittals pending with me for Action (1)", Text(f, "lblNewSubmittalCaption"));
+                Assert.Equal("Submittals for Information (1)", Text(f, "lblSubmittalCaption"));
             }
         }
 
