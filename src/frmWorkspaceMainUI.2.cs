@@ -235,6 +235,7 @@ namespace WorkSpace
                             throw new Exception(sErr);
                         HideNavDetailGroup();
                         HideAllObjectsForAssignedWorks();
+                        FillExplorerTree();
                         int iFolderPanelId = 1;
                         this.SelectNode(iFolderPanelId);
                         break;

@@ -421,6 +421,7 @@ namespace WorkSpace
 						}
 						else
 							iIamgeindex = (iObjectType + 1);
+						NewRow["IMAGE_INDEX"] = iIamgeindex;
 					}
 				}
 			}
@@ -503,6 +504,9 @@ namespace WorkSpace
 				// case.
 				if (oDsFolder == null || oDsFolder.Tables.Count == 0 || oDsFolder.Tables[0].Rows.Count == 0)
 					throw (new Exception(sErr));
+				// HideFolder reads the module folders and the modules hidden in the explorer.
+				oDtFolder = oDsFolder.Tables[0];
+				oDtHiddenFolders = oDsFolder.Tables[2];
 				//Fills Smart Folders data to WS_FOLDER
 				DataTable SmartFolderDt = new DataTable();
 				GetSmartFolderDetails(ref SmartFolderDt);
