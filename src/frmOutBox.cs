@@ -88,6 +88,7 @@ namespace WorkSpace
                 // the form from loading.
                 if (cweiMgr.Initialise(System.Reflection.Assembly.GetExecutingAssembly().ManifestModule.Name, this.Name, ref o, ref sErrDesc) != 1)
                 { }
+                FillOutboxItems();
             }
             catch (System.Exception excep)
             {
@@ -104,6 +105,7 @@ namespace WorkSpace
         {
             try
             {
+                SendAllOutboxItems();
             }
             catch (Exception ex)
             {
@@ -132,10 +134,37 @@ namespace WorkSpace
 
         private void SendAllOutboxItems()
         {
+            // Like the Send All link, this routes every outbox item again, failed ones included.
+            oTools.bRouteAll = true;
+            RouteObjects();
         }
 
         public void FillOutboxItems()
         {
+            try
+            {
+                Cursor.Current = Cursors.WaitCursor;
+                // ROUTING_ID and ROUTING_SUB_ID read 0 for an item that was not sent on from a
+                // routing row, so the part workflow can convert and filter them.
+                oDsOutbox = new DataSet();
+                oDsOutbox.Tables.Add(oTools.GetParameterisedData("SELECT B.SEQUENCE, B.OBJECT_ID, B.OBJECT_TYPE, B.OBJ_NO, O.OBJECT_DESC, B.RUN_ID, " +
+                    "COALESCE(B.ROUTING_ID, 0) AS ROUTING_ID, COALESCE(B.ROUTING_SUB_ID, 0) AS ROUTING_SUB_ID, B.SENT_TO, B.OPERATION_TYPE, B.OUTBOX_COMMENTS, B.SEND_ON, B.MESSAGE, B.STATUS, T.IS_EXTERNAL, " +
+                    "CASE B.OBJECT_TYPE WHEN 'DOC' THEN 'Document' WHEN 'TSK' THEN 'Task' WHEN 'DCR' THEN 'Change Request' WHEN 'DCN' THEN 'Change Note' " +
+                    "WHEN 'PRT' THEN 'Part' ELSE B.OBJECT_TYPE END AS OBJ_TYPE, CASE B.OPERATION_TYPE WHEN 4 THEN 4 ELSE 1 END AS ACTION_PERFORMED " +
+                    "FROM WS_OUTBOX B LEFT JOIN WF_OBJECT O ON O.OBJECT_TYPE = B.OBJECT_TYPE AND O.OBJECT_ID = B.OBJECT_ID " +
+                    "LEFT JOIN WBS_TASK T ON B.OBJECT_TYPE = 'TSK' AND T.TASK_ID = B.OBJECT_ID WHERE B.LOGIN_NAME = @P0 ORDER BY B.SEQUENCE", oTools.LoginName));
+                grdOutbox.DataSource = oDsOutbox.Tables[0].DefaultView;
+            }
+            catch (System.Exception excep)
+            {
+                MessageBox.Show(excep.Message, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                try { oTools.ErrorLog(excep.ToString(), excep.Message, " ", this.Name, "WorkSpace"); }
+                catch { }
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+            }
         }
 
         /// <summary>
@@ -828,6 +857,10 @@ namespace WorkSpace
                 // The finally block always enables it again, including on the early return.
                 tsbRefresh.Enabled = false;
 
+                string sErr = string.Empty;
+                ShowOutBoxPending(gvOutbox.GetSelectedRows(), gvOutbox, ref sErr);
+                if (sErr != string.Empty)
+                    throw new Exception(sErr);
                 oTools.RefreshWorkspace_Event(Tools.RefreshWS.SelectedMenuOption);
             }
             catch (System.Exception excep)
@@ -887,10 +920,10 @@ namespace WorkSpace
 
                 gView = (DevExpress.XtraGrid.Views.Grid.GridView)grdOutbox.FocusedView;
                 
-                // Everything is disabled first for an empty grid. Otherwise everything is enabled
-                // and then narrowed by the selected row's operation type, so the order of these
-                // two calls matters.
-                if (gView.RowCount == 0)
+                // Everything is disabled first when no row is selected. Otherwise everything is
+                // enabled and then narrowed by the selected row's operation type, so the order of
+                // these two calls matters.
+                if (gView.SelectedRowsCount == 0)
                 {
                     //Disable all commands
                     Enable_Route_MenuNavBarOptions(false ,ref sErr);
@@ -1011,9 +1044,9 @@ namespace WorkSpace
                                 dsData.Tables[0].Columns.Add("TASK_NAME", typeof(string));
                             if (!dsData.Tables[0].Columns.Contains("WBS_NAME"))
                                 dsData.Tables[0].Columns.Add("WBS_NAME", typeof(string));
-                            // The task name is taken from OBJECT_NO and the WBS name from
+                            // The task name is taken from OBJ_NO and the WBS name from
                             // OBJECT_DESC.
-                            dsData.Tables[0].Rows[0]["TASK_NAME"] = dsData.Tables[0].Rows[0]["OBJECT_NO"].ToString();
+                            dsData.Tables[0].Rows[0]["TASK_NAME"] = dsData.Tables[0].Rows[0]["OBJ_NO"].ToString();
                             dsData.Tables[0].Rows[0]["WBS_NAME"] = dsData.Tables[0].Rows[0]["OBJECT_DESC"].ToString();
                             break;
                         default : 
@@ -1045,7 +1078,8 @@ namespace WorkSpace
                     objSendObject.SendOption = cWorkFlow.SendOption.Custom;
                     objSendObject.ShowDialog();
                 }
-
+                // The copies wait in the outbox until background routing sends them.
+                RouteObjects();
             }
             catch (System.Exception excep)
             {
@@ -1060,9 +1094,45 @@ namespace WorkSpace
 
         private void ClearObjectsFromOutBox_Nucleus()
         {
+            DevExpress.XtraGrid.Views.Grid.GridView gView = (DevExpress.XtraGrid.Views.Grid.GridView)grdOutbox.FocusedView;
+            try
+            {
+                // Group rows (negative handles) hold no outbox item.
+                foreach (int iRow in gView.GetSelectedRows())
+                    if (iRow >= 0)
+                        oTools.GetParameterisedData("DELETE FROM WS_OUTBOX WHERE SEQUENCE = @P0", gView.GetDataRow(iRow)["SEQUENCE"]);
+                FillOutboxItems();
+            }
+            catch (System.Exception excep)
+            {
+                MessageBox.Show(excep.Message, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                try { oTools.ErrorLog(excep.ToString(), excep.Message, " ", this.Name, "WorkSpace"); }
+                catch { }
+            }
         }
+
+        /// <summary>
+        /// Reads the outbox again and selects again those of the given rows that are still
+        /// pending in it. Failures are written to sErr.
+        /// </summary>
         private void ShowOutBoxPending(int[] iSelectedRows, DevExpress.XtraGrid.Views.Grid.GridView oGridView, ref string sErr)
         {
+            try
+            {
+                List<int> lstSequence = new List<int>();
+                foreach (int iRow in iSelectedRows)
+                    if (iRow >= 0)
+                        lstSequence.Add(Convert.ToInt32(oGridView.GetDataRow(iRow)["SEQUENCE"]));
+                FillOutboxItems();
+                oGridView.ClearSelection();
+                for (int iRow = 0; oGridView.GetDataRow(iRow) != null; iRow++)
+                    if (lstSequence.Contains(Convert.ToInt32(oGridView.GetDataRow(iRow)["SEQUENCE"])))
+                        oGridView.SelectRow(iRow);
+            }
+            catch (Exception excep)
+            {
+                sErr = excep.Message;
+            }
         }
         private void tsmClear_Click(object sender, EventArgs e)
         {

@@ -16,13 +16,18 @@ namespace Nucleus_GateWay
 
         /// <summary>
         /// roDs gets the table TASK_DETAILS with the WBS_TASK row of the task (every property list
-        /// reads the same row).
+        /// reads the same row); Failure when the task no longer exists.
         /// </summary>
         public NucleusEnumerators.ReturnCode_Nucleus GetTaskDetails(int iTaskId, int iRevNo, List<NucleusEnumerators.Task.TaskProperties> lstProperties, ref DataSet roDs, ref string rsErr)
         {
             try
             {
                 DataTable oDt = oTools.GetParameterisedData("SELECT * FROM WBS_TASK WHERE TASK_ID = @P0", iTaskId);
+                if (oDt.Rows.Count == 0)
+                {
+                    rsErr = "The task no longer exists.";
+                    return NucleusEnumerators.ReturnCode_Nucleus.Failure;
+                }
                 oDt.TableName = "TASK_DETAILS";
                 roDs = new DataSet();
                 roDs.Tables.Add(oDt);

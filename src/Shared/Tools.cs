@@ -338,14 +338,16 @@ namespace Shared
         /// <summary>
         /// Starts background routing of the login's outbox unless it is running: each item becomes
         /// a routing row of its object's run and leaves the outbox; a failure stays in the outbox
-        /// with its message and is sent again only when bRouteAll is set.
+        /// with its message and is sent again only when bRouteAll is set. Then RefreshAll is raised
+        /// on the caller's thread.
         /// </summary>
         public void CallBackgroundRouting_Event()
         {
             if (oBackgroundRouting != null && oBackgroundRouting.IsAlive) return;
             bool bAll = bRouteAll;
             bRouteAll = false;
-            oBackgroundRouting = new Thread(() => RouteOutbox(bAll));
+            SynchronizationContext oCaller = SynchronizationContext.Current ?? new SynchronizationContext();
+            oBackgroundRouting = new Thread(() => { RouteOutbox(bAll); oCaller.Post(o => RefreshWorkspace_Event(RefreshWS.RefreshAll), null); });
             oBackgroundRouting.IsBackground = true;
             oBackgroundRouting.Start();
         }
@@ -357,6 +359,8 @@ namespace Shared
                 if (!bAll && oRow["MESSAGE"].ToString().Length > 0) continue;
                 try
                 {
+                    if (GetParameterisedData("SELECT 1 FROM USER_MSTR WHERE LOGIN_NAME = @P0", oRow["SENT_TO"]).Rows.Count == 0)
+                        throw new Exception("Unknown recipient: " + oRow["SENT_TO"]);
                     object oRunId = oRow["RUN_ID"];
                     if (oRunId == DBNull.Value)
                     {
@@ -367,6 +371,9 @@ namespace Shared
                     GetParameterisedData("INSERT INTO WF_RUN_ROUTING_HISTORY (RUN_ID, ROUTING_ID, ROUTING_SUB_ID, SENT_BY, SENT_TO, OPERATION_TYPE, MESSAGE) " +
                         "SELECT @P0, COALESCE(MAX(ROUTING_ID), 0) + 1, 1, @P1, @P2, @P3, @P4 FROM WF_RUN_ROUTING_HISTORY WHERE RUN_ID = @P0",
                         oRunId, LoginName, oRow["SENT_TO"], Convert.ToInt32(oRow["OPERATION_TYPE"]) == 1 ? 1 : 2, oRow["OUTBOX_COMMENTS"]);
+                    // It is filed in the recipient's module folder.
+                    GetParameterisedData("INSERT INTO WS_ROUTED_FOLDER SELECT @P0, MAX(ROUTING_ID), 1, (SELECT WS_FOLDER_ID FROM WS_FOLDER WHERE WS_OBJECT_TYPE = @P1 AND WS_PARENT_FOLDER_ID = 1) " +
+                        "FROM WF_RUN_ROUTING_HISTORY WHERE RUN_ID = @P0", oRunId, oRow["OBJECT_TYPE"]);
                     // The item I was working on is done once I have sent it on.
                     GetParameterisedData("UPDATE WF_RUN_ROUTING_HISTORY SET STATUS = 1 WHERE RUN_ID = @P0 AND ROUTING_ID = @P1 AND ROUTING_SUB_ID = @P2 AND SENT_TO = @P3",
                         oRunId, oRow["ROUTING_ID"], oRow["ROUTING_SUB_ID"], LoginName);
