@@ -88,7 +88,8 @@ namespace WorkSpace
                 // the form from loading.
                 if (cweiMgr.Initialise(System.Reflection.Assembly.GetExecutingAssembly().ManifestModule.Name, this.Name, ref o, ref sErrDesc) != 1)
                 { }
-                FillOutboxItems();
+                // The workspace reuses this pane, so the outbox is read each time it is shown.
+                VisibleChanged += (s, a) => { if (Visible) FillOutboxItems(); };
             }
             catch (System.Exception excep)
             {

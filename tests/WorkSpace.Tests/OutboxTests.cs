@@ -115,10 +115,15 @@ namespace WorkSpace.Tests
             {
                 Assert.Equal(new[] { "Document D-1 1 ", "Task T-1 4 Unknown recipient: " + U }, Rows(f));
                 Select(f, 1);
-                Outbox(L, iDoc, "DOC", "D-1", U, 1);
+                int iNew = Outbox(L, iDoc, "DOC", "D-1", U, 1);
                 Call(f, "tsbRefresh_Click");
                 Assert.Equal(3, Grid(f).RowCount);
                 Assert.Equal(new[] { 1 }, Grid(f).GetSelectedRows());
+                // Shown again by the workspace, it reads the outbox again.
+                f.Hide();
+                Run("DELETE FROM WS_OUTBOX WHERE SEQUENCE = " + iNew);
+                f.Show();
+                Assert.Equal(2, Grid(f).RowCount);
             }
         }
 
