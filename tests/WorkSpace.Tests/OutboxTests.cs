@@ -113,7 +113,7 @@ namespace WorkSpace.Tests
             Outbox(K, iDoc, "DOC", "D-1", L, 2);
             using (frmOutbox f = Open(new Tools(L)))
             {
-                Assert.Equal(new[] { "Document D-1 1 ", "Task T-1 4 Unknown recipient: " + U }, Rows(f));
+                Assert.Equal(new[] { "Document D-1 Sending ", "Task T-1 Forward Unknown recipient: " + U }, Rows(f));
                 Select(f, 1);
                 int iNew = Outbox(L, iDoc, "DOC", "D-1", U, 1);
                 Call(f, "tsbRefresh_Click");
@@ -146,7 +146,7 @@ namespace WorkSpace.Tests
                 new Nucleus_GateWay.cWorkFlow(ref o).GetSentItems(L, 0, "", ref oDsSent, ref sErr);
                 Assert.Equal("D-1 Pending", string.Join(",", oDsSent.Tables[0].Rows.Cast<DataRow>().Select(r => r["OBJECT_NO"] + " " + r["ACTION_PERFORMED"])));
                 Call(f, "tsbRefresh_Click");
-                Assert.Equal(new[] { "Document D-1 1 Unknown recipient: " + U }, Rows(f));
+                Assert.Equal(new[] { "Document D-1 Sending Unknown recipient: " + U }, Rows(f));
 
                 // Once the recipient exists, Send All of the nav bar sends the failed row again.
                 Run("INSERT INTO USER_MSTR (LOGIN_NAME) VALUES (" + Q(U) + ")");
@@ -256,7 +256,7 @@ namespace WorkSpace.Tests
             {
                 Select(f, 0, 2);
                 Call(f, "tsmClear_Click");
-                Assert.Equal(new[] { "Document D-2 1 " }, Rows(f));
+                Assert.Equal(new[] { "Document D-2 Sending " }, Rows(f));
                 Assert.Equal("1", Scalar("SELECT COUNT(*) FROM WS_OUTBOX WHERE LOGIN_NAME = " + Q(L)));
             }
         }
