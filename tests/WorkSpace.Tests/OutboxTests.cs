@@ -163,7 +163,7 @@ namespace WorkSpace.Tests
         {
             Route("DOC", K, L, 2, 0, 3, out int iObj);
             Outbox(L, iObj, "DOC", "D", U, 2, "Unknown recipient: " + U);
-            Outbox(L, iObj, "DOC", "D", K, 2, "Unknown recipient: x");
+            Outbox(L, Id("INSERT INTO PART_MSTR (PART_NO) VALUES ('P-1') RETURNING PART_ID"), "PRT", "P-1", U, 2, "Unknown recipient: " + U);
             using (frmOutbox f = Open(new Tools(L)))
             {
                 string sShown = null;
@@ -175,6 +175,9 @@ namespace WorkSpace.Tests
                     b.Close();
                 }));
                 Assert.Equal("Known " + K + ">Sender|Unknown recipient: " + U, sShown);
+                // For a part (code 3) the outbox shows the part's details instead.
+                Select(f, 1);
+                Assert.Equal(new[] { "frmPartDetails: Part Details" }, Modal(() => Call(f, "tsmShowWF_Click")));
 
                 Select(f, 0, 1);
                 Assert.Equal(new[] { "MessageBoxForm: Only one record can be selected." }, Modal(() => typeof(NavBarItem).GetMethod("Click", Any).Invoke(F<NavBarItem>(f, "monbiShowWorkflow"), null)));
