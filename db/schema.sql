@@ -186,6 +186,8 @@ CREATE TABLE WF_RUN_ROUTING_HISTORY (
     SENT_ON timestamp(0) NOT NULL DEFAULT now(),
     OPERATION_TYPE integer NOT NULL DEFAULT 2 CHECK (OPERATION_TYPE IN (1, 2)),
     STATUS integer NOT NULL DEFAULT 0,
+    -- 1 when the sender deleted the row from his Sent Items
+    DELETED_BY_SENDER integer NOT NULL DEFAULT 0,
     MESSAGE varchar(4000),
     PRIMARY KEY (RUN_ID, ROUTING_ID, ROUTING_SUB_ID)
 );
@@ -293,7 +295,7 @@ BEGIN
         ELSIF V_SET = 'OUT' THEN
             OPEN V_CURSOR FOR SELECT COUNT(*)::integer AS OBJ_CNT FROM WS_OUTBOX WHERE LOGIN_NAME = P_LOGIN_NAME;
         ELSIF V_SET = 'SIT' THEN
-            OPEN V_CURSOR FOR SELECT COUNT(*)::integer AS OBJ_CNT FROM WF_RUN_ROUTING_HISTORY WHERE SENT_BY = P_LOGIN_NAME;
+            OPEN V_CURSOR FOR SELECT COUNT(*)::integer AS OBJ_CNT FROM WF_RUN_ROUTING_HISTORY WHERE SENT_BY = P_LOGIN_NAME AND DELETED_BY_SENDER = 0;
         ELSIF V_SET = 'SBT' THEN
             OPEN V_CURSOR FOR
                 SELECT COALESCE(COUNT(SR.RECIPIENT_TYPE), 0)::integer AS OBJ_CNT,
@@ -352,7 +354,7 @@ INSERT INTO PERSONAL_FOLDER (FOLDER_ID, FOLDER_NAME, OBJECT_TYPE, FOLDER_ACCESS_
 -- Message texts (WMsg.MsgManager.GetMessage)
 INSERT INTO WS_MESSAGES (MESSAGE_ID, MESSAGE_TEXT) VALUES
     ('M_118', 'Time can be recorded only against tasks and documents, not against '),
-    ('M_1376', 'The sent items could not be read.'),
+    ('M_1376', 'There are no sent items.'),
     ('M_1421', 'The smart folders could not be read: '),
     ('M_1422', 'The workspace folders could not be read: '),
     ('M_1647', 'The BOM details could not be shown.'),

@@ -112,8 +112,8 @@ namespace WorkSpace
                 oProcessing.BringToFront();
                 oProcessing.Refresh();
                 Nucleus_GateWay.cWorkFlow oWfTasks = new Nucleus_GateWay.cWorkFlow(ref oTools);
-                // A failed fetch throws so that the same catch reports it; an empty result shows a
-                // message and keeps the old binding.
+                // A failed fetch throws so that the same catch reports it; an empty list is bound
+                // and shows a message.
                 if (oWfTasks.GetSentItems(oTools.LoginName, 0, "", ref oDsSentItems, ref sErr) != Shared.NucleusEnumerators.ReturnCode_Nucleus.Success)
                 {
                     throw new System.Exception(sErr);
@@ -122,7 +122,7 @@ namespace WorkSpace
                 {
                     grdSentItems.DataSource = oDsSentItems.Tables[0].DefaultView;
                 }
-                else
+                if (oDsSentItems == null || oDsSentItems.Tables.Count == 0 || oDsSentItems.Tables[0].Rows.Count == 0)
                 {
                     System.Windows.Forms.MessageBox.Show(WMsg.MsgManager.GetMessage("M_1376"), oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
@@ -234,7 +234,15 @@ namespace WorkSpace
 
         private void DeleteItems()
         {
-
+            // The selected rows leave the login's Sent Items only; the recipients keep their items.
+            foreach (int iRowHandle in gridView1.GetSelectedRows())
+            {
+                DataRow oRow = gridView1.GetDataRow(iRowHandle);
+                if (oRow != null)
+                    oTools.GetParameterisedData("UPDATE WF_RUN_ROUTING_HISTORY SET DELETED_BY_SENDER = 1 WHERE RUN_ID = @P0 AND ROUTING_ID = @P1 AND ROUTING_SUB_ID = @P2 AND SENT_BY = @P3",
+                        oRow["RUN_ID"], oRow["ROUTING_ID"], oRow["ROUTING_SUB_ID"], oTools.LoginName);
+            }
+            FillSendItems();
         }
 
         private void CachePreviewPages(ref string sErr)
@@ -273,9 +281,10 @@ namespace WorkSpace
                     monbgDetail.Dispose();
                     monbgDetail = null;
                 }
-                // Unhooking runs inside the catch-all, so if an item was never wired and is still
-                // null, the handlers after it stay hooked.
-                monbiSentItem_Delete.LinkClicked -= new NavBarLinkEventHandler(monbiSentItem_Delete_LinkClicked);
+                // The shared navigation items lose this pane's handlers, so a reopened pane runs
+                // each handler once.
+                monbiAddToTimeSheet.LinkClicked -= new NavBarLinkEventHandler(monbiAddToTimeSheet_LinkClicked);
+                monbiRecall.LinkClicked -= new NavBarLinkEventHandler(monbiRecall_LinkClicked);
                 monbiCollapseAll.LinkClicked -= new NavBarLinkEventHandler(monbiCollapseAll_LinkClicked);
                 monbiExpandAll.LinkClicked -= new NavBarLinkEventHandler(monbiExplandAll_LinkClicked);
             }
@@ -286,6 +295,9 @@ namespace WorkSpace
         {
             try
             {
+                if (gridView1.SelectedRowsCount > 0 && MessageBox.Show("Delete the selected items from Sent Items?", oTools.ApplicationName,
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    DeleteItems();
             }
             catch (System.Exception exc)
             {
@@ -1786,8 +1798,8 @@ namespace WorkSpace
                     oCurRow = new DataRow[irowId.Length];
 
                     // Only a single selection gets a preview; several selected rows show a message
-                    // instead.
-                    if (irowId.Length == 1)
+                    // instead. A negative handle is a group row, which has no workflow to preview.
+                    if (irowId.Length == 1 && irowId[0] >= 0)
                     {
                         oCurRow[0] = (grdSentItems.FocusedView as DevExpress.XtraGrid.Views.Base.ColumnView).GetDataRow(irowId[0]);
                         dsWorkSpaceDetails.Merge(oCurRow);
@@ -2063,7 +2075,7 @@ namespace WorkSpace
                 if (bIsBeforeRefresh)
                 {
                     if (oGridFocusedRow == null)
-                        oGridFocusedRow = new Utilities.GridViewRefreshHelper(gridView1, oTools, "ROUTING_ID:ROUTING_SUB_ID");
+                        oGridFocusedRow = new Utilities.GridViewRefreshHelper(gridView1, oTools, "RUN_ID:ROUTING_ID:ROUTING_SUB_ID");
                     oGridFocusedRow.SaveSelectedRowInfo();
                 }
                 else if (!bIsBeforeRefresh)

@@ -14,7 +14,7 @@ namespace Nucleus_GateWay
         }
 
         /// <summary>
-        /// The routing rows sLoginName sent, one per recipient, in Tables[0] of roDs. iMode and
+        /// The routing rows sLoginName sent and did not delete, one per recipient, in Tables[0] of roDs. iMode and
         /// sFilter select nothing more for the workspace.
         /// </summary>
         public NucleusEnumerators.ReturnCode_Nucleus GetSentItems(string sLoginName, int iMode, string sFilter, ref DataSet roDs, ref string rsErr)
@@ -33,7 +33,7 @@ namespace Nucleus_GateWay
                     "FROM WF_RUN_ROUTING_HISTORY H JOIN WF_RUN R ON R.RUN_ID = H.RUN_ID " +
                     "LEFT JOIN WF_OBJECT O ON O.OBJECT_TYPE = R.OBJECT_TYPE AND O.OBJECT_ID = R.OBJECT_ID " +
                     "LEFT JOIN DOC_INFO D ON R.OBJECT_TYPE = 'DOC' AND D.IDOC_ID = R.OBJECT_ID " +
-                    "LEFT JOIN USER_MSTR U ON U.LOGIN_NAME = H.SENT_TO WHERE H.SENT_BY = @P0", sLoginName);
+                    "LEFT JOIN USER_MSTR U ON U.LOGIN_NAME = H.SENT_TO WHERE H.SENT_BY = @P0 AND H.DELETED_BY_SENDER = 0", sLoginName);
                 roDs = new DataSet();
                 roDs.Tables.Add(oDt);
                 return NucleusEnumerators.ReturnCode_Nucleus.Success;
