@@ -2426,6 +2426,7 @@ namespace WorkSpace
                         // The send form opens on its PONUDERS tab.
                         ofrmSend.DefaultTab = Workflow.cWorkFlow.DefaultWorkflowTab.PONUDERS;
                         ofrmSend.ShowDialog();
+                        FillSendItems();
                     }
                 }
             }

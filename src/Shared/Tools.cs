@@ -106,8 +106,8 @@ namespace Shared
 
         /// <summary>
         /// Runs each "tag,sql" string (the tag before the first comma is dropped) and puts one
-        /// DataTable per result set into roDs, in order, replacing what it held. Returns 1, or -1
-        /// with the message in rsErr.
+        /// DataTable per result set into roDs, in order, replacing what it held; null entries left
+        /// over in a longer array are skipped. Returns 1, or -1 with the message in rsErr.
         /// </summary>
         public int GetData(object oNative, string[] asSql, ref DataSet roDs, ref string rsErr)
         {
@@ -120,6 +120,7 @@ namespace Shared
                 {
                     foreach (string sTaggedSql in asSql)
                     {
+                        if (sTaggedSql == null) continue;
                         DataSet oDsResult = new DataSet();
                         DbDataAdapter oAdapter = oFactory.CreateDataAdapter();
                         oAdapter.SelectCommand = oConnection.CreateCommand();

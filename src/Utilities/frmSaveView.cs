@@ -9,6 +9,7 @@ namespace Utilities
     /// <summary>
     /// Saves the grid layout file as a named view of the login, private or public: the file in
     /// FILE_INDEX and the view in WS_VIEWS, whose FILE_ID IViewFileID returns (-1 when cancelled).
+    /// The saved view becomes the login's default view (WS_USER_DEFAULT_VIEWS) of its type.
     /// </summary>
     public class frmSaveView : Form
     {
@@ -50,6 +51,10 @@ namespace Utilities
                 int iFileId = Convert.ToInt32(oTools.GetParameterisedData("SELECT MAX(FILE_ID) FROM FILE_INDEX").Rows[0][0]);
                 oTools.GetParameterisedData("INSERT INTO WS_VIEWS (FILE_ID, VIEW_NAME, TYPE, VIEW_TYPE, IS_PUBLIC, LOGIN_NAME, IS_WF_PANE) VALUES (@P0, @P1, @P2, @P3, @P4, @P5, @P6)",
                     iFileId, txtName.Text.Trim(), iType, iActiveView, chkPublic.Checked ? 1 : 0, oTools.LoginName, PreviewEnabled);
+                // The saved view becomes the login's default view of this type.
+                oTools.GetParameterisedData("UPDATE WS_USER_DEFAULT_VIEWS SET FILE_ID = @P0 WHERE LOGIN_NAME = @P1 AND TYPE = @P2", iFileId, oTools.LoginName, iType);
+                oTools.GetParameterisedData("INSERT INTO WS_USER_DEFAULT_VIEWS (LOGIN_NAME, TYPE, FILE_ID, IS_WF_PANE) SELECT @P0, @P1, @P2, @P3 " +
+                    "WHERE NOT EXISTS (SELECT 1 FROM WS_USER_DEFAULT_VIEWS WHERE LOGIN_NAME = @P0 AND TYPE = @P1)", oTools.LoginName, iType, iFileId, PreviewEnabled);
                 IViewFileID = iFileId;
                 DialogResult = DialogResult.OK;
             }
