@@ -206,7 +206,9 @@ namespace WorkSpace
 
         /// <summary>
         /// Refreshes the workspace on event. The counts and folder id are used only by
-        /// RefreshSelectedFolder; RefreshAll rebuilds the navigation and always selects folder 1.
+        /// RefreshSelectedFolder; RefreshAll, raised too when the Outbox (NoMenuOption) or the
+        /// Sent Items (FirstAndLastRows) pane closes, rebuilds the navigation and always selects
+        /// folder 1.
         /// </summary>
         void RefreshWorkspaceEvent(Tools.RefreshWS oRfWS, int iActionCount, int iInformationCount, int iFolderId, bool bNewCreated)
         {
@@ -218,6 +220,8 @@ namespace WorkSpace
                 switch (oRfWS)
                 {
 
+                    case Tools.RefreshWS.NoMenuOption:
+                    case Tools.RefreshWS.FirstAndLastRows:
                     case Tools.RefreshWS.RefreshAll:
                         nbgTaskOptions.Visible = false;
                         nbgDocOptions.Visible = false;

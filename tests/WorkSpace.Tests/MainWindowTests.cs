@@ -395,6 +395,23 @@ namespace WorkSpace.Tests
         }
 
         [Fact]
+        public void TheOutboxFolderListsTheOutboxAndItsCloseReturnsToTheWorkspace()
+        {
+            string sLogin = Login();
+            Run("INSERT INTO WS_OUTBOX (LOGIN_NAME, OBJECT_ID, OBJECT_TYPE, SENT_TO) VALUES (" + Q(sLogin) + ", 1, 'DOC', 'x')");
+            using (frmWorkspaceMainUI f = Load(new Tools(sLogin)))
+            {
+                Call(f, "SelectNode", 11);
+                object oOutbox = F<object>(f, "oFrmOutbox");
+                Assert.Equal("Workspace - Outbox", f.Text);
+                Assert.Equal(1, F<GridView>(oOutbox, "gvOutbox").RowCount);
+                Assert.Empty(Shown(() => Call(oOutbox, "tsbClose_Click", null, EventArgs.Empty)));
+                Assert.Equal("Workspace - Assigned Works", f.Text);
+                Assert.Equal(1, Focused(f));
+            }
+        }
+
+        [Fact]
         public void DragAndDropIsAllowedOnlyOnTheFolderOfTheModule()
         {
             Tools o = new Tools("");

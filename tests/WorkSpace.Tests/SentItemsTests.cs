@@ -190,8 +190,13 @@ namespace WorkSpace.Tests
             Call(f, "tsbRefresh_Click");
             Assert.Equal(oRun, gv.GetDataRow(gv.FocusedRowHandle)["RUN_ID"]);
 
+            // Closing returns to the workspace, which counts again.
+            int iObj;
+            Route("TSK", sLogin, "x", 2, 0, 1, out iObj);
             Call(f, "tsbClose_Click");
             Assert.True(f.IsDisposed);
+            Assert.Equal("Sent Items (3)", F<NavBarItem>(oMain, "nbiRoutedItems").Caption);
+            Assert.Equal(1, F<DevExpress.XtraTreeList.TreeList>(oMain, "xtlWrenchFolder").FocusedNode.GetValue("WS_FOLDER_ID"));
             Assert.Empty(lstShown);
         }
 
@@ -311,7 +316,7 @@ namespace WorkSpace.Tests
             Tools o = Sender(out sLogin);
             int iObj;
             int iRun = Route("TSK", sLogin, sTo, 2, 0, 2, out iObj);
-            Run("INSERT INTO WF_RUN_ROUTING_HISTORY (RUN_ID, ROUTING_ID, ROUTING_SUB_ID, SENT_BY, SENT_TO) VALUES (" + iRun + ", 1, 2, " + Q(sLogin) + ", 'y')");
+            Run("INSERT INTO WF_RUN_ROUTING_HISTORY (RUN_ID, ROUTING_ID, ROUTING_SUB_ID, SENT_BY, SENT_TO, SENT_ON) VALUES (" + iRun + ", 1, 2, " + Q(sLogin) + ", 'y', now() + interval '1 minute')");
             Route("DOC", sLogin, "x", 2, 1, 3, out iObj);
             frmSentItems f = Open(o);
 
