@@ -14,8 +14,8 @@ namespace Nucleus_GateWay
         }
 
         /// <summary>
-        /// The routing rows sLoginName sent and did not delete, one per recipient, in Tables[0] of roDs. iMode and
-        /// sFilter select nothing more for the workspace.
+        /// The routing rows sLoginName sent and did not delete, one per recipient, in Tables[0] of
+        /// roDs. iMode and sFilter select nothing more for the workspace.
         /// </summary>
         public NucleusEnumerators.ReturnCode_Nucleus GetSentItems(string sLoginName, int iMode, string sFilter, ref DataSet roDs, ref string rsErr)
         {

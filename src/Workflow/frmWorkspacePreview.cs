@@ -8,8 +8,8 @@ namespace Workflow
 {
     /// <summary>
     /// The routing history of an object (iObjId, sObjType), or of the run of the row in
-    /// oDsWFRouting: who sent it to whom, when, for what, its status and message. The page, splitter and zoom fields only carry the caller's cached
-    /// settings.
+    /// oDsWFRouting: who sent it to whom, when, for what, its status and message. The page,
+    /// splitter and zoom fields only carry the caller's cached settings.
     /// </summary>
     public class frmWorkspacePreview : Form
     {

@@ -1,13 +1,49 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Shared;
 using Xunit;
 
 namespace WorkSpace.Tests
 {
-    /// <summary>Test data through Shared.Tools, under logins no other test uses.</summary>
+    /// <summary>Test data through Shared.Tools, under logins no other test uses, and the forms' fields and dialogs.</summary>
     internal static class Db
     {
+        public const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        /// <summary>The field sName of o or of a base class.</summary>
+        public static T F<T>(object o, string sName)
+        {
+            Type t = o.GetType();
+            while (t.GetField(sName, Any) == null) t = t.BaseType;
+            return (T)t.GetField(sName, Any).GetValue(o);
+        }
+
+        /// <summary>Runs act and answers each modal form it opens with answer (else closes it); gives "type: text" of each.</summary>
+        public static List<string> Modal(Action act, Action<Form> answer = null)
+        {
+            List<string> lstShown = new List<string>();
+            HashSet<Form> oSeen = new HashSet<Form>();
+            using (Timer oTimer = new Timer { Interval = 100 })
+            {
+                oTimer.Tick += (s, e) =>
+                {
+                    Form oBox = Application.OpenForms.Cast<Form>().LastOrDefault(b => b.Modal && !oSeen.Contains(b));
+                    if (oBox == null) return;
+                    oSeen.Add(oBox);
+                    FieldInfo oText = oBox.GetType().GetField("msgbox_text", Any);
+                    lstShown.Add(oBox.GetType().Name + ": " + (oText != null ? oText.GetValue(oBox) : oBox.Text));
+                    if (answer != null && oText == null) answer(oBox); else oBox.Close();
+                };
+                oTimer.Start();
+                act();
+            }
+            return lstShown;
+        }
+
         /// <summary>The TYPE of the Sent Items views.</summary>
         public const int T = (int)Tools.FileFor.SendItemWorkgroup;
 

@@ -19,53 +19,24 @@ namespace WorkSpace.Tests
     [Collection("UI")]
     public class MainWindowTests
     {
-        static T F<T>(object o, string sName)
-        {
-            Type t = o.GetType();
-            while (t.GetField(sName, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance) == null) t = t.BaseType;
-            return (T)t.GetField(sName, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
-
         static string Text(frmWorkspaceMainUI f, string sLabel) { return F<Label>(f, sLabel).Text; }
 
         static DataTable Tree(frmWorkspaceMainUI f) { return ((DataView)F<TreeList>(f, "xtlWrenchFolder").DataSource).Table; }
 
         static DataRow Folder(frmWorkspaceMainUI f, object oId) { return Tree(f).Select("WS_FOLDER_ID = " + oId).SingleOrDefault(); }
 
-        /// <summary>Runs a while closing each message box it shows, and gives their texts.</summary>
-        static List<string> Shown(Action a)
-        {
-            List<string> asShown = new List<string>();
-            using (Timer oTimer = new Timer())
-            {
-                oTimer.Interval = 100;
-                oTimer.Tick += (s, e) =>
-                {
-                    Form oBox = Application.OpenForms.Cast<Form>().FirstOrDefault(b => b.Modal);
-                    if (oBox == null) return;
-                    asShown.Add(string.Join(" ", oBox.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Where(fi => fi.FieldType == typeof(string)).Select(fi => fi.GetValue(oBox))));
-                    oBox.Close();
-                };
-                oTimer.Start();
-                a();
-                Application.DoEvents();
-            }
-            return asShown;
-        }
-
         /// <summary>Opens the window for o as the program does; a message box it shows fails the test.</summary>
         static frmWorkspaceMainUI Load(Tools o, int iObjId = -1, int iWSObjectType = -1)
         {
             frmWorkspaceMainUI f = new frmWorkspaceMainUI(iObjId, iWSObjectType, ref o);
-            Assert.Empty(Shown(f.Show));
+            Assert.Empty(Modal(() => { f.Show(); Application.DoEvents(); }));
             return f;
         }
 
         /// <summary>Calls the form's own handler or method sName.</summary>
         static object Call(object f, string sName, params object[] aoArgs)
         {
-            return f.GetType().GetMethod(sName, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(f, aoArgs);
+            return f.GetType().GetMethod(sName, Any).Invoke(f, aoArgs);
         }
 
         static object Focused(frmWorkspaceMainUI f) { return F<TreeList>(f, "xtlWrenchFolder").FocusedNode.GetValue("WS_FOLDER_ID"); }
@@ -224,14 +195,14 @@ namespace WorkSpace.Tests
                 Assert.False(F<ToolStripMenuItem>(f, "tsmHideModule").Available);
                 Call(f, "SelectNode", 3);
                 Assert.True(F<ToolStripMenuItem>(f, "tsmHideModule").Available);
-                Assert.Empty(Shown(() => Call(f, "tsmHideModule_Click", null, EventArgs.Empty)));
+                Assert.Empty(Modal(() => Call(f, "tsmHideModule_Click", null, EventArgs.Empty)));
                 Assert.Null(Folder(f, 3));
                 Assert.Equal("Workspace [1 Hidden Folder]", Folder(f, 1)["NEW_FOLDER_NAME"]);
                 Assert.False(F<Panel>(f, "pnlDocument").Visible);
                 Assert.Equal(new Point(50, 104), F<Panel>(f, "pnlMyDocs").Location);
 
                 Call(f, "SelectNode", iSmart);
-                Assert.Empty(Shown(() => Call(f, "tsmHideModule_Click", null, EventArgs.Empty)));
+                Assert.Empty(Modal(() => Call(f, "tsmHideModule_Click", null, EventArgs.Empty)));
                 Assert.Null(Folder(f, iSmart));
                 Assert.Null(Folder(f, iChild));
                 Assert.Equal("Workspace [3 Hidden Folders]", Folder(f, 1)["NEW_FOLDER_NAME"]);
@@ -250,7 +221,7 @@ namespace WorkSpace.Tests
             {
                 Assert.False(F<Panel>(f, "pnlMOM").Visible);
                 Call(f, "SelectNode", 2);
-                Assert.Empty(Shown(() => Call(f, "tsmUnhideModule_Click", null, EventArgs.Empty)));
+                Assert.Empty(Modal(() => Call(f, "tsmUnhideModule_Click", null, EventArgs.Empty)));
                 Assert.Equal("Workspace", Folder(f, 1)["NEW_FOLDER_NAME"]);
                 Assert.NotNull(Folder(f, 3));
                 Assert.NotNull(Folder(f, 6));
@@ -296,7 +267,7 @@ namespace WorkSpace.Tests
             }
             o.WebApiAddress = "http://127.0.0.1:1/";
             frmWorkspaceMainUI oFailed = new frmWorkspaceMainUI(ref o);
-            Assert.Contains(Shown(oFailed.Show), s => s.Contains("The workspace folders could not be read"));
+            Assert.Contains(Modal(oFailed.Show), s => s.Contains("The workspace folders could not be read"));
             oFailed.Dispose();
         }
 
@@ -347,7 +318,7 @@ namespace WorkSpace.Tests
                 Assert.Equal("Tasks (2,0)", Folder(f, 2)["NEW_FOLDER_NAME"]);
 
                 Route("DOC", "x", sLogin, 2, 0, 3, out iObj);
-                Assert.Empty(Shown(() => F<Tools>(f, "oTools").RefreshWorkspace_Event(Tools.RefreshWS.RefreshAll)));
+                Assert.Empty(Modal(() => F<Tools>(f, "oTools").RefreshWorkspace_Event(Tools.RefreshWS.RefreshAll)));
                 Assert.Equal("Documents pending with me for Action (1)", Text(f, "lblNewDocCaption"));
                 Assert.Equal("Documents (1,0)", Folder(f, 3)["NEW_FOLDER_NAME"]);
                 Assert.Equal("Workspace - Assigned Works", f.Text);
@@ -405,7 +376,7 @@ namespace WorkSpace.Tests
                 object oOutbox = F<object>(f, "oFrmOutbox");
                 Assert.Equal("Workspace - Outbox", f.Text);
                 Assert.Equal(1, F<GridView>(oOutbox, "gvOutbox").RowCount);
-                Assert.Empty(Shown(() => Call(oOutbox, "tsbClose_Click", null, EventArgs.Empty)));
+                Assert.Empty(Modal(() => Call(oOutbox, "tsbClose_Click", null, EventArgs.Empty)));
                 Assert.Equal("Workspace - Assigned Works", f.Text);
                 Assert.Equal(1, Focused(f));
             }

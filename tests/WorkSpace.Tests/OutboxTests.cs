@@ -17,7 +17,6 @@ namespace WorkSpace.Tests
     [Collection("UI")]
     public class OutboxTests
     {
-        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
         // A sender and a known recipient (users), an unknown recipient (no user) and a document.
         readonly string L = Login(), K = Login(), U = Login();
         readonly int iDoc;
@@ -28,38 +27,9 @@ namespace WorkSpace.Tests
             iDoc = Id("INSERT INTO DOC_INFO (DOC_NO, DOC_DESCRIPTION, CREATED_BY) VALUES ('D-1', 'Pump', N'x') RETURNING IDOC_ID");
         }
 
-        static T F<T>(object o, string sName)
-        {
-            Type t = o.GetType();
-            while (t.GetField(sName, Any) == null) t = t.BaseType;
-            return (T)t.GetField(sName, Any).GetValue(o);
-        }
-
         static void Call(frmOutbox f, string sHandler, EventArgs e = null)
         {
             typeof(frmOutbox).GetMethod(sHandler, Any).Invoke(f, new object[] { null, e ?? EventArgs.Empty });
-        }
-
-        /// <summary>Runs act and answers each modal form it opens with answer (else closes it); gives "type: text" of each.</summary>
-        static List<string> Modal(Action act, Action<Form> answer = null)
-        {
-            List<string> lstShown = new List<string>();
-            HashSet<Form> oSeen = new HashSet<Form>();
-            using (Timer oTimer = new Timer { Interval = 100 })
-            {
-                oTimer.Tick += (s, e) =>
-                {
-                    Form oBox = Application.OpenForms.Cast<Form>().LastOrDefault(b => b.Modal && !oSeen.Contains(b));
-                    if (oBox == null) return;
-                    oSeen.Add(oBox);
-                    FieldInfo oText = oBox.GetType().GetField("msgbox_text", Any);
-                    lstShown.Add(oBox.GetType().Name + ": " + (oText != null ? oText.GetValue(oBox) : oBox.Text));
-                    if (answer != null && oText == null) answer(oBox); else oBox.Close();
-                };
-                oTimer.Start();
-                act();
-            }
-            return lstShown;
         }
 
         static int Outbox(string sLogin, int iObj, string sType, string sNo, string sTo, int iOp, string sMessage = "")

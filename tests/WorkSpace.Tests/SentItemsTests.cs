@@ -17,7 +17,6 @@ namespace WorkSpace.Tests
     [Collection("UI")]
     public class SentItemsTests : IDisposable
     {
-        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
         readonly List<string> lstShown = new List<string>();
         readonly Timer oTimer = new Timer { Interval = 100 };
         DialogResult eAnswer = DialogResult.OK;
@@ -44,13 +43,6 @@ namespace WorkSpace.Tests
         }
 
         public void Dispose() { oTimer.Dispose(); oMain?.Dispose(); }
-
-        static T F<T>(object o, string sName)
-        {
-            Type t = o.GetType();
-            while (t.GetField(sName, Any) == null) t = t.BaseType;
-            return (T)t.GetField(sName, Any).GetValue(o);
-        }
 
         static void Call(object o, string sHandler, EventArgs e = null) { o.GetType().GetMethod(sHandler, Any).Invoke(o, new object[] { null, e ?? EventArgs.Empty }); }
 
