@@ -24,9 +24,7 @@ namespace WorkSpace
                 DevExpress.XtraNavBar.NavBarGroup oGruop = new NavBarGroup();
                 oGruop.Caption = sGroupText;
                 oGruop.Name = sName;
-                // The tag is written to the whole control, not the new group, so each call
-                // replaces the tag set by the previous one.
-                oNvControl.Tag = oTag;                
+                oGruop.Tag = oTag;
                 oNvControl.Groups.Add(oGruop);
                 oNvControl.EndUpdate();
             }

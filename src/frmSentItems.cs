@@ -859,6 +859,7 @@ namespace WorkSpace
                 oFrmCR.MinimizeBox = false;
                 oFrmCR.MaximizeBox = false;
                 oFrmCR.ShowDialog();
+                oFrmCR.Dispose();
 
             }
             catch (System.Exception exc)
@@ -912,6 +913,7 @@ namespace WorkSpace
                 oFrmCN.MinimizeBox = false;
                 oFrmCN.MaximizeBox = false;
                 oFrmCN.ShowDialog();
+                oFrmCN.Dispose();
 
             }
             catch (System.Exception exc)
@@ -963,6 +965,7 @@ namespace WorkSpace
                 oBOMDetails.WindowState = FormWindowState.Normal;
                 oBOMDetails.WorkflowData = oDsWF;
                 oBOMDetails.ShowDialog();
+                oBOMDetails.Dispose();
             }
             catch (System.Exception exc)
             {
@@ -1008,6 +1011,7 @@ namespace WorkSpace
                 frmPartDetails.MdiParent = this.MdiParent;
                 frmPartDetails.WindowState = FormWindowState.Normal;
                 frmPartDetails.ShowDialog();
+                frmPartDetails.Dispose();
 
             }
             catch (System.Exception exc)
@@ -1042,9 +1046,9 @@ namespace WorkSpace
                 tsmSearchFor.Items.Add("Change Note");
                 tsmSearchFor.Items.Add("MOM");
                 // Part and BOM are only offered when their modules are integrated, in line with
-                // the double-click handling.
-                if (oTools.IntegratePart == 1) tsmSearchFor.Items.Add("Part");
-                if (oTools.IntegrateBOM == 1) tsmSearchFor.Items.Add("BOM");
+                // the double-click handling; the parameterless constructor has no Tools to ask.
+                if (oTools != null && oTools.IntegratePart == 1) tsmSearchFor.Items.Add("Part");
+                if (oTools != null && oTools.IntegrateBOM == 1) tsmSearchFor.Items.Add("BOM");
 
             }
             catch (System.Exception exc)

@@ -192,12 +192,10 @@ namespace WorkSpace
                             }
                         }
 
-
+                        // Only a hidden row with a panel in table 0 counts toward the shift
+                        // applied to later panels.
+                        iCtr++;
                     }
-                    // iCtr increases for every row of table 1, even one whose folder name has no
-                    // match in table 0, so unmatched hidden rows still count toward the shift
-                    // applied to later panels.
-                    iCtr++;
                 }
             }
             catch (Exception exp)
@@ -598,7 +596,7 @@ namespace WorkSpace
                 try
                 {
                     // GROUP BY RECIPIENT_TYPE gives one row per type, so several non-zero types
-                    // all map to OPERATION_TYPE 1; only the first such row is read below.
+                    // all map to OPERATION_TYPE 1; their counts are added up below.
                     strData[0] = @"*, SELECT ISNULL(COUNT(SR.RECIPIENT_TYPE),0) AS OBJ_CNT,CASE WHEN SR.RECIPIENT_TYPE=0 THEN 2 ELSE 1 END as OPERATION_TYPE
                                    FROM SUBMITTAL_MST SM
                                    LEFT JOIN ORDER_MASTER OM ON OM.ORDER_ID = SM.ORDER_ID
@@ -622,9 +620,11 @@ namespace WorkSpace
                             }
                             dr = null;
                             dr = oDs.Tables[0].Select("OPERATION_TYPE =1");
-                            if (dr.Length > 0)
+                            foreach (DataRow oRow in dr)
                             {
-                                Int32.TryParse(dr[0]["OBJ_CNT"].ToString(), out iRetInformation);
+                                int iCount;
+                                Int32.TryParse(oRow["OBJ_CNT"].ToString(), out iCount);
+                                iRetInformation += iCount;
                             }
                         }
                         lblNewSubmittalCaption.Text = "Submittals pending with me for Action (" + iRetAction + ")";

@@ -795,11 +795,11 @@ namespace WorkSpace
                 // The item for the pane already open is hidden, so the navbar offers only the
                 // other panes.
                 nbiTask.Visible = false;
-                // ShowObject rethrows on error. The empty catch here swallows it, so a failed
-                // switch leaves the caption and navbar already updated.
+                // ShowObject rethrows on error; a failed switch leaves the caption and navbar
+                // already updated and shows the message.
                 ShowObject(Enumerators.WorkSpaceObjects.Task_Workspace);
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning); }
         }
 
       /// <summary>
@@ -842,7 +842,7 @@ namespace WorkSpace
                 nbiDocuments.Visible = false;
                 ShowObject(Enumerators.WorkSpaceObjects.Document_Workspace);
 			}
-			catch{}
+			catch (Exception ex) { MessageBox.Show(ex.Message, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning); }
 		}
 
         #endregion

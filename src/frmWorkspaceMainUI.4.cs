@@ -65,8 +65,8 @@ namespace WorkSpace
                 this.nbiCR.Visible = false;
                 ShowObject(Enumerators.WorkSpaceObjects.ChangeRequests);
             }
-            catch
-            { }
+            catch (Exception ex)
+            { MessageBox.Show(ex.Message, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning); }
         }
 
         /// <summary>
@@ -148,6 +148,14 @@ namespace WorkSpace
 
         private void pctMyDocs_Click(object sender, EventArgs e)
         {
+            // From another folder the My Documents folder is selected first; a My Documents
+            // folder chosen in the tree stays.
+            if (this.sObject_Type != "MYD")
+            {
+                this.iSelectedFolderId = (int)Enumerators.ChangeCategory.Folder;
+                SelectNode(iSelectedFolderId);
+                this.sObject_Type = "MYD";
+            }
             if (this.sFolderName != "Workspace")
             {
                 if (oTools.isRootFolder(iSelectedFolderId, sObject_Type) == true)

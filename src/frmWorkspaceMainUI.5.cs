@@ -266,7 +266,8 @@ namespace WorkSpace
 					oResponse = oWebApi.Post<DataRequest, DataResponse>("PersonalFolder/GetPersonalFolderDetails", oRequest);
 				}
 			}
-			if (oResponse.ProcessDetails[0].ProcessStatus == (int)Enumerators.StatusFlag.S)
+			if (oResponse != null && oResponse.ProcessDetails != null && oResponse.ProcessDetails.Count > 0
+				&& oResponse.ProcessDetails[0].ProcessStatus == (int)Enumerators.StatusFlag.S)
 			{				
 				oDsSmartFolderList = oWebApi.ConvertDataListToDataSet(oResponse.DataList);
 				if (oDsSmartFolderList != null && oDsSmartFolderList.Tables.Count > 0)

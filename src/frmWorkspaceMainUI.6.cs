@@ -311,9 +311,9 @@ namespace WorkSpace
                 ShowObject(Shared.Enumerators.WorkSpaceObjects.Submit);
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
         }

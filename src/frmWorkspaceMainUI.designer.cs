@@ -430,10 +430,13 @@ namespace WorkSpace
                         {
                             throw (new System.Exception("Enter the folder name"));
                         }
-                        if (e.Node.GetValue("NEW_FOLDER_NAME").ToString().Trim() == sFolderName && Convert.ToInt32(e.Node.GetValue("ACTION_COUNT").ToString()) > 0)
+                        if (e.Node.GetValue("NEW_FOLDER_NAME").ToString().Trim() == sFolderName)
                         {
-                            string sValue = e.Node.GetValue("NEW_FOLDER_NAME").ToString().Trim() + "(" + e.Node.GetValue("ACTION_COUNT").ToString() + ")";
-                            e.Node.SetValue("NEW_FOLDER_NAME", sValue);
+                            if (Convert.ToInt32(e.Node.GetValue("ACTION_COUNT").ToString()) > 0)
+                            {
+                                string sValue = e.Node.GetValue("NEW_FOLDER_NAME").ToString().Trim() + "(" + e.Node.GetValue("ACTION_COUNT").ToString() + ")";
+                                e.Node.SetValue("NEW_FOLDER_NAME", sValue);
+                            }
                             return;
                         }
 
@@ -466,6 +469,7 @@ namespace WorkSpace
                                 e.Node.SetValue("NEW_FOLDER_NAME", sValue);
                             }
                         }
+                        else throw (new System.Exception(sErrorMessage));
 
                         bIsRename = false;
                     }
@@ -724,8 +728,14 @@ namespace WorkSpace
                 FillExplorerTree();
                 SelectNode(iFolderId);
             }
-            catch 
+            catch (System.Exception ex)
             {
+                MessageBox.Show(ex.Message, oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            finally
+            {
+                oCreateRule.Dispose();
+                oNewFolder.Dispose();
             }
         }
 

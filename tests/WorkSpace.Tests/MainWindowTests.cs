@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraNavBar;
@@ -104,7 +107,9 @@ namespace WorkSpace.Tests
         public void HidesPartsAndBomWithoutIntegrationAndClosesUpThePanels()
         {
             string sLogin = Login();
-            Run("INSERT INTO WS_HIDDEN_DETAILS (WS_FOLDER_ID, LOGIN_NAME) VALUES (3, " + Q(sLogin) + ")");
+            // Change Requests, hidden too, has a slot that the panel query leaves out: it moves nothing.
+            Run("INSERT INTO WS_MAIN_PANEL_INFO VALUES (0, 'Change Requests', 'pnlCR', 0, 0) ON CONFLICT DO NOTHING",
+                "INSERT INTO WS_HIDDEN_DETAILS (WS_FOLDER_ID, LOGIN_NAME) VALUES (3, " + Q(sLogin) + "), (4, " + Q(sLogin) + ")");
             Tools o = new Tools(sLogin);
             o.IntegratePart = o.IntegrateBOM = 0;
 
@@ -116,8 +121,9 @@ namespace WorkSpace.Tests
                 Assert.False(F<Panel>(f, "pnlPart").Visible);
                 Assert.False(F<Panel>(f, "pnlBOM").Visible);
                 Assert.Empty(Tree(f).Select("WS_OBJECT_TYPE IN ('PRT', 'BOM')"));
-                // Documents, Parts and BOM hidden: Action Items, Change Notes and Submittals take
-                // slots 3, 4 and 5.
+                // Documents, Parts and BOM hidden: My Documents, Action Items, Change Notes and
+                // Submittals take slots 2 to 5.
+                Assert.Equal(new Point(50, 104), F<Panel>(f, "pnlMyDocs").Location);
                 Assert.Equal(new Point(50, 173), F<Panel>(f, "pnlMOM").Location);
                 Assert.Equal(new Point(50, 242), F<Panel>(f, "pnlCN").Location);
                 Assert.Equal(new Point(444, 35), F<Panel>(f, "pnlSubmittal").Location);
@@ -269,6 +275,24 @@ namespace WorkSpace.Tests
             frmWorkspaceMainUI oFailed = new frmWorkspaceMainUI(ref o);
             Assert.Contains(Modal(oFailed.Show), s => s.Contains("The workspace folders could not be read"));
             oFailed.Dispose();
+
+            // A server that answers with an empty body (no response, no process details): the
+            // tree loads without smart folders.
+            TcpListener oPort = new TcpListener(IPAddress.Loopback, 0);
+            oPort.Start();
+            o.WebApiAddress = "http://127.0.0.1:" + ((IPEndPoint)oPort.LocalEndpoint).Port + "/";
+            oPort.Stop();
+            using (HttpListener oEmpty = new HttpListener())
+            {
+                oEmpty.Prefixes.Add(o.WebApiAddress);
+                oEmpty.Start();
+                new Thread(() => { try { while (true) oEmpty.GetContext().Response.Close(); } catch (Exception) { } }) { IsBackground = true }.Start();
+                using (frmWorkspaceMainUI f = Load(o))
+                {
+                    Assert.NotNull(Folder(f, 2));
+                    Assert.Null(Folder(f, iDocuments));
+                }
+            }
         }
 
         [Fact]

@@ -17,7 +17,7 @@ public class NavBarMetodsTests
         NavBarGroup oGroup = oBar.ActiveGroup;
         Assert.Equal("Options", oGroup.Caption);
         Assert.Equal("nbgOptions", oGroup.Name);
-        Assert.Equal("tag", oBar.Tag);
+        Assert.Equal("tag", oGroup.Tag);
         oGroup.Expanded = true;
         Assert.Equal(1, oMethods.AddNavGroupItems(oBar, oGroup, "Route", "route", ref sErr));
         Assert.Equal(NavBarHitTest.Link, oBar.CalcHitInfo(new Point(10, 30)).HitTest);
