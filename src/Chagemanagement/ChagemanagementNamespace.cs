@@ -1,6 +1,6 @@
 namespace Chagemanagement
 {
-    // The namespace is imported by frmWorkspaceMainUI.4.cs.
+    // The namespace is imported by frmWorkspaceMainUI.Events.cs.
     internal static class ChagemanagementNamespace
     {
     }

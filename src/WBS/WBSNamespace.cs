@@ -1,6 +1,6 @@
 namespace WBS
 {
-    // The namespace is imported by frmWorkspaceMainUI.4.cs.
+    // The namespace is imported by frmWorkspaceMainUI.Events.cs.
     internal static class WBSNamespace
     {
     }

@@ -215,7 +215,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     }
 }
 
-// frmWorkspaceMainUI.6.cs imports these two namespaces; they hold the print and menu options.
+// frmWorkspaceMainUI.Modules.cs imports these two namespaces; they hold the print and menu options.
 namespace DevExpress.XtraGrid.Views.BandedGrid
 {
     public class GridOptionsPrint { public bool AutoWidth { get; set; } = true; }
