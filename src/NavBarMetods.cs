@@ -17,7 +17,6 @@ namespace WorkSpace
         /// </summary>
         public int AddNavGroup(DevExpress.XtraNavBar.NavBarControl oNvControl, string sGroupText, string oTag, string sName, ref string rsErr)
         {
-            int s = -1;
             try
             {
                 oNvControl.BeginUpdate();
@@ -31,14 +30,12 @@ namespace WorkSpace
             catch (Exception ex)
             {
                 rsErr = ex.Message;
-                return s;
+                return -1;
             }
-            s = 1;
-            return s;
+            return 1;
         }
         public int AddNavGroupItems(DevExpress.XtraNavBar.NavBarControl oNavBar, DevExpress.XtraNavBar.NavBarGroup oGroup, string sText, string sTag, ref string rsErr)
         {
-            int s = -1;
             try
             {
                 oNavBar.BeginUpdate();
@@ -53,10 +50,9 @@ namespace WorkSpace
             catch (Exception ex)
             {
                 rsErr = ex.Message;
-                return s;
+                return -1;
             }
-            s = 1;
-            return s;
+            return 1;
         }
         /// <summary>
         /// Switches the bar to the toolbox view; any failure is swallowed, leaving the previous
@@ -66,9 +62,7 @@ namespace WorkSpace
         {
             try
             {
-                DevExpress.XtraNavBar.ViewInfo.VSToolBoxViewInfoRegistrator oRegInfo = new 
-                    DevExpress.XtraNavBar.ViewInfo.VSToolBoxViewInfoRegistrator();
-                oNav.View = oRegInfo;
+                oNav.View = new DevExpress.XtraNavBar.ViewInfo.VSToolBoxViewInfoRegistrator();
             }
             catch
             {

@@ -46,7 +46,7 @@ namespace WorkSpace
             {
                 // A null name adds no column, but it is still used in the sort and the comparisons
                 // below.
-                if ((fieldName != null))
+                if (fieldName != null)
                 {
                     newTable.Columns.Add(fieldName, SourceTable.Columns[fieldName].DataType);
                 }
@@ -109,32 +109,31 @@ namespace WorkSpace
         public bool checkChild(int folderId)
         {
             string sErr = string.Empty;
-            int s = -1;
             string[] sSql = new string[1];
             DataSet oDs = new DataSet();
-            bool bDtRslt = false;
+            bool bHasChild = false;
             try
             {
                 // The query result must include a CNT column, or the conversion below throws and
                 // the method returns false.
                 sSql[0] = "*, SELECT COUNT(*) AS CNT FROM WS_FOLDER WHERE WS_PARENT_FOLDER_ID = " + folderId;
-                s = oTools.GetData(oTools.Native, sSql, ref oDs, ref sErr);
+                oTools.GetData(oTools.Native, sSql, ref oDs, ref sErr);
                 // An empty or missing result set counts as having no children.
                 if (oDs != null && oDs.Tables.Count > 0 && oDs.Tables[0].Rows.Count > 0 && Convert.ToInt32(oDs.Tables[0].Rows[0]["CNT"]) > 0)
                 {
-                    bDtRslt = true;
+                    bHasChild = true;
                 }
                 else
                 {
-                    bDtRslt = false;
+                    bHasChild = false;
                 }
-                return bDtRslt;
+                return bHasChild;
             }
             catch
             {
             }
 
-            return bDtRslt;
+            return bHasChild;
         }
 
     }

@@ -82,7 +82,7 @@ namespace WorkSpace
                 Cursor.Current = Cursors.WaitCursor;
 
                 CWEIManager cweiMgr = new CWEIManager(ref oTools);
-                object o = (object)this;
+                object o = this;
                 string sErrDesc = string.Empty;
                 // The Initialise result is not acted on. A return code other than 1 does not stop
                 // the form from loading.
@@ -247,7 +247,7 @@ namespace WorkSpace
             DataSet dsFlow = new DataSet();
             string sErr = string.Empty;
 
-            int IsButtonClicked = -1;
+            int iWorkflowResult = -1;
 
             try
             {
@@ -262,7 +262,7 @@ namespace WorkSpace
                     return;
                 }
                 if (gView.GetSelectedRows().Length != 0)
-                    SelRow[0] = (DataRow)gView.GetDataRow(gView.GetSelectedRows()[0]);
+                    SelRow[0] = gView.GetDataRow(gView.GetSelectedRows()[0]);
 
                 // The workflow is shown only for a selected row with a non-empty MESSAGE and
                 // STATUS 0. Any other row is ignored without a message.
@@ -293,15 +293,15 @@ namespace WorkSpace
                     {
                         clObj.iSelectedSequence = -1;
                     }
-                    IsButtonClicked = clObj.ShowWorkFlow(cWorkFlow.DefaultWorkflowTab.Document, dsFlow, cWorkFlow.SendUIOption.Show, ref sErr);
+                    iWorkflowResult = clObj.ShowWorkFlow(cWorkFlow.DefaultWorkflowTab.Document, dsFlow, cWorkFlow.SendUIOption.Show, ref sErr);
 
                     // A result of 3 opens the part details for the same selected row through
                     // ShowPartDetails().
-                    if (IsButtonClicked == 3)
+                    if (iWorkflowResult == 3)
                     {
                         ShowPartDetails();
                     }
-                    else if (IsButtonClicked != 1)
+                    else if (iWorkflowResult != 1)
                     {
                         //A result of 1 is handled in WorkFlow object
                         if (sErr != string.Empty)
@@ -331,19 +331,18 @@ namespace WorkSpace
         /// </summary>
         void ShowPartDetails()
         {
-            DevExpress.XtraGrid.Views.Grid.GridView GridView = null;
+            DevExpress.XtraGrid.Views.Grid.GridView gView = null;
             DataRow dr = null;
-            string strErr = "";
             int iPartId = 0;
             int iRoutingId = 0;
             int iRoutingSubId = 0;
 
             try
             {
-                GridView = (DevExpress.XtraGrid.Views.Grid.GridView)grdOutbox.FocusedView;
+                gView = (DevExpress.XtraGrid.Views.Grid.GridView)grdOutbox.FocusedView;
                 // Only the first selected row is used. Errors here are logged and never shown to
                 // the user.
-                dr = (DataRow)GridView.GetDataRow(GridView.GetSelectedRows()[0]);
+                dr = gView.GetDataRow(gView.GetSelectedRows()[0]);
                 iPartId = Convert.ToInt32(dr["OBJECT_ID"].ToString());
                 iRoutingId = Convert.ToInt32(dr["ROUTING_ID"]);
                 iRoutingSubId = Convert.ToInt32(dr["ROUTING_SUB_ID"]);
@@ -351,7 +350,6 @@ namespace WorkSpace
             }
             catch (Exception ex)
             {
-                strErr = ex.Message;
                 try
                 {
                     oTools.ErrorLog(ex.ToString(), ex.Message, "", this.Name, "PART");
@@ -369,21 +367,20 @@ namespace WorkSpace
         /// <param name="viRoutingsubid"></param>
         private void ShowPart(int viPartId, int viRoutingId, int viRoutingsubid)
         {
-            DevExpress.XtraGrid.Views.Grid.GridView GridView = null;
+            DevExpress.XtraGrid.Views.Grid.GridView gView = null;
             DataSet dsWDetails = new DataSet();
 
             try
             {
-                GridView = grdOutbox.FocusedView as DevExpress.XtraGrid.Views.Grid.GridView;
-                if ((GridView == null))
+                gView = grdOutbox.FocusedView as DevExpress.XtraGrid.Views.Grid.GridView;
+                if (gView == null)
                     return;
-                if (GridView.SelectedRowsCount == 0)
+                if (gView.SelectedRowsCount == 0)
                     return;
                 //Currently displayed handle.
-                int iFocusedRowHandleTemp = GridView.FocusedRowHandle;
+                int iFocusedRowHandleTemp = gView.FocusedRowHandle;
 
                 DataSet dsTemp = new DataSet();
-                DataTable dtbTemp = new DataTable();
 
                 if (oDsOutbox == null || oDsOutbox.Tables.Count == 0)
                     return;
@@ -394,8 +391,7 @@ namespace WorkSpace
                 oDsOutbox.Tables[0].DefaultView.RowFilter = "OBJECT_ID=" + viPartId + " AND OBJECT_TYPE='PRT'  And  ROUTING_ID =" + viRoutingId + " And ROUTING_SUB_ID = " + viRoutingsubid;
                 // ToTable copies the filtered rows into a new table, so the part form gets its own
                 // workflow data and the filter can be cleared straight after.
-                dtbTemp = oDsOutbox.Tables[0].DefaultView.ToTable();
-                dsTemp.Tables.Add(dtbTemp);
+                dsTemp.Tables.Add(oDsOutbox.Tables[0].DefaultView.ToTable());
 
                 //Reset row filter.
                 oDsOutbox.Tables[0].DefaultView.RowFilter = "";
@@ -422,13 +418,13 @@ namespace WorkSpace
                 frm.ShowDialog();
                 frm.BringToFront();
 
-                if (GridView == null)
+                if (gView == null)
                     return;
 
                 // The dialog can change grid focus, so the row focused before it opened is focused
                 // and selected again.
-                GridView.FocusedRowHandle = iFocusedRowHandleTemp;
-                GridView.SelectRow(iFocusedRowHandleTemp);
+                gView.FocusedRowHandle = iFocusedRowHandleTemp;
+                gView.SelectRow(iFocusedRowHandleTemp);
             }
             catch (Exception ex)
             {
@@ -547,7 +543,7 @@ namespace WorkSpace
                 {
                     // With no selected row, SelRow[0] stays null and the double click is ignored.
                     if (gView.GetSelectedRows().Length != 0)
-                        SelRow[0] = (DataRow)gView.GetDataRow(gView.GetSelectedRows()[0]);
+                        SelRow[0] = gView.GetDataRow(gView.GetSelectedRows()[0]);
                     if (SelRow[0] != null)
                     {
                         // OBJECT_TYPE is compared in upper case, so "doc" and "DOC" both open the
@@ -623,7 +619,7 @@ namespace WorkSpace
                     frmDoc.DocumentID = Convert.ToInt32(oCurRow[0]["OBJECT_ID"].ToString());
                     frmDoc.WS_CalledFromWorkspace = 1;
                     frmDoc.WS_CalledFromOutBox = 1;
-                    frmDoc.WS_IsCalledFromRoutedDocument = 1;
+                    frmDoc.WS_IsCalledFromRoutedDocument = (int)Shared.Tools.BOOLEAN.TRUE;
                     frmDoc.WS_WorkSpaceDetails = dsWDetails;
 
                     frmDoc.BringToFront();
@@ -683,12 +679,12 @@ namespace WorkSpace
                 List<Shared.NucleusEnumerators.Task.TaskProperties> TaskProp = new List<Shared.NucleusEnumerators.Task.TaskProperties>();
                 string sErr = string.Empty;
                 DataSet ODsTaskDetail = new DataSet();
-                Nucleus_GateWay.cWorkBreakdownStructure ObjTDB = new Nucleus_GateWay.cWorkBreakdownStructure(ref oTools);
+                Nucleus_GateWay.cWorkBreakdownStructure oWorkBreakDownTask = new Nucleus_GateWay.cWorkBreakdownStructure(ref oTools);
               TaskProp.Add(Shared.NucleusEnumerators.Task.TaskProperties.ALL);
                
                 // A failed detail fetch is raised as an exception, so the catch below shows sErr
                 // and the task form never opens.
-                if (ObjTDB.GetTaskDetails(Convert.ToInt32(oCurRow[0]["OBJECT_ID"].ToString()), iRev, TaskProp, ref ODsTaskDetail, ref sErr) != Shared.NucleusEnumerators.ReturnCode_Nucleus.Success)
+                if (oWorkBreakDownTask.GetTaskDetails(Convert.ToInt32(oCurRow[0]["OBJECT_ID"].ToString()), iRev, TaskProp, ref ODsTaskDetail, ref sErr) != Shared.NucleusEnumerators.ReturnCode_Nucleus.Success)
                     throw new Exception(sErr);
 
                 // Copy gives the task form its own TASK_DETAILS table, and AcceptChanges marks it
@@ -962,7 +958,7 @@ namespace WorkSpace
 
                 // This reads the first selected row. If nothing is selected, the index fails and
                 // the catch reports it through sErr only.
-                SelRow = (DataRow)gView.GetDataRow(gView.GetSelectedRows()[0]);
+                SelRow = gView.GetDataRow(gView.GetSelectedRows()[0]);
 
                 // TryParse leaves 0 when OPERATION_TYPE is empty or not numeric, so such rows take
                 // the non-Forward branch.
@@ -1019,7 +1015,7 @@ namespace WorkSpace
                 }
                 if (gView.SelectedRowsCount == 0)
                     return;
-                SelRow[0] = (DataRow)gView.GetDataRow(gView.GetSelectedRows()[0]);
+                SelRow[0] = gView.GetDataRow(gView.GetSelectedRows()[0]);
                 if (SelRow[0] == null)
                     return;
                 if (SelRow[0]["OBJECT_TYPE"].ToString() != "")
