@@ -40,7 +40,7 @@ namespace WorkSpace
 
             try
             {
-                iWSPreview = 1;
+                iWSPreview = (int)Shared.Tools.BOOLEAN.TRUE;
                 Cursor.Current = Cursors.WaitCursor;
                 oDocTools = new Utilities.DocumentTools(ref oTools);
                 oDocTools.CachePrviewPage(ref sMainPage, ref sSubPage, ref sSpliterDis,
@@ -474,9 +474,9 @@ namespace WorkSpace
 
                             case (int)WBSPublicEnumerators.FormDoubleClickOperation.TaskOpenProject:
                                 oWBSPublicTools.ShowMessageForDoubleClickOperationofTask(ref iDefaultDbClickOperation, ref sTempErr);
-                                // When the dialog returns 0 or TaskOpenProject, the loop ends; any
+                                // When the dialog returns AlwaysAsk or TaskOpenProject, the loop ends; any
                                 // other choice is carried out on the second pass.
-                                if (iDefaultDbClickOperation == 0 || iDefaultDbClickOperation == (int)WBSPublicEnumerators.FormDoubleClickOperation.TaskOpenProject)
+                                if (iDefaultDbClickOperation == (int)WBSPublicEnumerators.FormDoubleClickOperation.AlwaysAsk || iDefaultDbClickOperation == (int)WBSPublicEnumerators.FormDoubleClickOperation.TaskOpenProject)
                                 {
                                     iloopCounter = iloopCounter + 1;
                                 }
@@ -954,8 +954,7 @@ namespace WorkSpace
                 // The filter narrows the merged copy to this object and routing step; the filtered
                 // table becomes the workflow data passed to the details form.
                 oDsObjects.Tables[0].DefaultView.RowFilter = "OBJECT_ID=" + iBOMId + " And  ROUTING_ID =" + iRoutingId + " And ROUTING_SUB_ID = " + iRoutingSubId;
-                System.Data.DataTable dtTempRouting = oDsObjects.Tables[0].DefaultView.ToTable();
-                oDsWF.Tables.Add(dtTempRouting);
+                oDsWF.Tables.Add(oDsObjects.Tables[0].DefaultView.ToTable());
                 // The filter is cleared so the copy's default view is left unfiltered.
                 oDsObjects.Tables[0].DefaultView.RowFilter = "";
 
@@ -1003,8 +1002,7 @@ namespace WorkSpace
                 iRoutingSubId = Convert.ToInt32(oCurRow[0]["ROUTING_SUB_ID"].ToString());
 
                 oDsObjects.Tables[0].DefaultView.RowFilter = "OBJECT_ID=" + iPrtId + " And  ROUTING_ID =" + iRoutingId + " And ROUTING_SUB_ID = " + iRoutingSubId;
-                System.Data.DataTable dtTempRouting = oDsObjects.Tables[0].DefaultView.ToTable();
-                oDsWF.Tables.Add(dtTempRouting);
+                oDsWF.Tables.Add(oDsObjects.Tables[0].DefaultView.ToTable());
                 oDsObjects.Tables[0].DefaultView.RowFilter = "";
                 PartMaster.frmPartDetails frmPartDetails;
                 frmPartDetails = new PartMaster.frmPartDetails(iPrtId, ref oTools);
@@ -1067,15 +1065,13 @@ namespace WorkSpace
         {
             try
             {
-                if (tsmSearchFor.Text.ToString().Trim() != "" && tsmSearchFor.Text.ToString().Trim()!="All")
+                if (tsmSearchFor.Text.Trim() != "" && tsmSearchFor.Text.Trim()!="All")
                 {
-                    System.Data.DataTable dtFilter = new System.Data.DataTable();
                     // The filter matches on OBJ_TYPE, so the combo entries must be the exact
                     // OBJ_TYPE texts. The grid is bound to a filtered copy, so later changes to
                     // the DataSet do not show until the filter is chosen again.
-                    oDsSentItems.Tables[0].DefaultView.RowFilter = "OBJ_TYPE='" + tsmSearchFor.Text.ToString() + "'";
-                    dtFilter = oDsSentItems.Tables[0].DefaultView.ToTable();
-                    grdSentItems.DataSource = dtFilter.DefaultView;
+                    oDsSentItems.Tables[0].DefaultView.RowFilter = "OBJ_TYPE='" + tsmSearchFor.Text + "'";
+                    grdSentItems.DataSource = oDsSentItems.Tables[0].DefaultView.ToTable().DefaultView;
                     grdSentItems.Refresh();
                     oDsSentItemsSearch = null;
 
@@ -1116,7 +1112,7 @@ namespace WorkSpace
                 for (int i = 0; i < tsmView.DropDownItems.Count; i++)
                 {
                     if (tsmView.DropDownItems[i].GetType().ToString() == "System.Windows.Forms.ToolStripMenuItem")
-                        ((ToolStripMenuItem)tsmView.DropDownItems[i]).Image = oBlankImage;
+                        tsmView.DropDownItems[i].Image = oBlankImage;
                 }
                 ((ToolStripMenuItem)sender).Image = oBullet;
                 lblSelectedView.Text = "Workspace View: " + ((ToolStripMenuItem)sender).Text;
@@ -1145,7 +1141,7 @@ namespace WorkSpace
                     iDisplayWorkflowPane = 1;
                     spltMain.Panel2Collapsed = false;
                     ShowWorkflowPane();
-                    iWSPreview = 1;
+                    iWSPreview = (int)Shared.Tools.BOOLEAN.TRUE;
                     tsmPreviewOnOff.Text = "Preview Off";
                     tsmPreviewOnOff.ToolTipText = "Click here to turn off the preview.";
                 }
@@ -1154,7 +1150,7 @@ namespace WorkSpace
                     pWF.Visible = false;
                     spltMain.Panel2Collapsed = true;
                     iDisplayWorkflowPane = 0;
-                    iWSPreview = 0;
+                    iWSPreview = (int)Shared.Tools.BOOLEAN.FALSE;
                     tsmPreviewOnOff.Text = "Preview On";
                     tsmPreviewOnOff.ToolTipText = "Click here to turn on the preview.";
                 }
@@ -1210,7 +1206,7 @@ namespace WorkSpace
             DataSet dsViewFileID = new DataSet();
             DataSet dsViewFileLayout = new DataSet();
             Utilities.DocumentTools oDocTools;
-            ToolStripItem EaForm = null;
+            ToolStripItem tsiViewItem = null;
 
             try
             {
@@ -1265,13 +1261,13 @@ namespace WorkSpace
                 {
                     for (int i = 0; i < tsmView.DropDownItems.Count; i++)
                     {
-                        EaForm = tsmView.DropDownItems[i];
+                        tsiViewItem = tsmView.DropDownItems[i];
                         // Only the fixed menu items, matched by name prefix, survive; every
                         // dynamic view item and separator is removed, and i is stepped back
                         // because removal shifts the later items down.
-                        if (!EaForm.Name.StartsWith("tsmView") && !EaForm.Name.StartsWith("tsmNormal") && !EaForm.Name.StartsWith("tsmChooseColumns") && !EaForm.Name.StartsWith("tsmCustomViews") && !EaForm.Name.StartsWith("tsmWFPane"))
+                        if (!tsiViewItem.Name.StartsWith("tsmView") && !tsiViewItem.Name.StartsWith("tsmNormal") && !tsiViewItem.Name.StartsWith("tsmChooseColumns") && !tsiViewItem.Name.StartsWith("tsmCustomViews") && !tsiViewItem.Name.StartsWith("tsmWFPane"))
                         {
-                            tsmView.DropDownItems.Remove(EaForm);
+                            tsmView.DropDownItems.Remove(tsiViewItem);
                             i--;
                         }
                     }
@@ -1284,21 +1280,21 @@ namespace WorkSpace
                         tsmView.DropDownItems.Add(new ToolStripSeparator());
                         foreach (DataRow oRow in oDs.Tables[1].Rows)
                         {
-                            EaForm = new ToolStripMenuItem();
-                            EaForm.Tag = oRow["FILE_ID"].ToString();
-                            EaForm.AccessibleName = oRow["VIEW_TYPE"].ToString();
+                            tsiViewItem = new ToolStripMenuItem();
+                            tsiViewItem.Tag = oRow["FILE_ID"].ToString();
+                            tsiViewItem.AccessibleName = oRow["VIEW_TYPE"].ToString();
                             if (iViewFileId == Convert.ToInt32(oRow["FILE_ID"].ToString()))
                             {
-                                ((ToolStripMenuItem)EaForm).Image = oBullet;
+                                tsiViewItem.Image = oBullet;
                                 lblSelectedView.Text = "Workspace View: " + oRow["VIEW_NAME"].ToString();
                             }
                             else
                             {
-                                ((ToolStripMenuItem)EaForm).Image = oBlankImage;
+                                tsiViewItem.Image = oBlankImage;
                             }
-                            EaForm.Text = oRow["VIEW_NAME"].ToString();
-                            EaForm.Click += new EventHandler(Get_View);
-                            tsmView.DropDownItems.Add(EaForm);
+                            tsiViewItem.Text = oRow["VIEW_NAME"].ToString();
+                            tsiViewItem.Click += new EventHandler(Get_View);
+                            tsmView.DropDownItems.Add(tsiViewItem);
                         }
                     }
                     if (oDs.Tables[2].Rows.Count > 0)
@@ -1306,21 +1302,21 @@ namespace WorkSpace
                         tsmView.DropDownItems.Add(new ToolStripSeparator());
                         foreach (DataRow oRow in oDs.Tables[2].Rows)
                         {
-                            EaForm = new ToolStripMenuItem();
-                            EaForm.Tag = oRow["FILE_ID"].ToString();
-                            EaForm.AccessibleName = oRow["VIEW_TYPE"].ToString();
+                            tsiViewItem = new ToolStripMenuItem();
+                            tsiViewItem.Tag = oRow["FILE_ID"].ToString();
+                            tsiViewItem.AccessibleName = oRow["VIEW_TYPE"].ToString();
                             if (iViewFileId == Convert.ToInt32(oRow["FILE_ID"].ToString()))
                             {
-                                ((ToolStripMenuItem)EaForm).Image = oBullet;
+                                tsiViewItem.Image = oBullet;
                                 lblSelectedView.Text = "Workspace View: " + oRow["VIEW_NAME"].ToString();
                             }
                             else
                             {
-                                ((ToolStripMenuItem)EaForm).Image = oBlankImage;
+                                tsiViewItem.Image = oBlankImage;
                             }
-                            EaForm.Text = oRow["VIEW_NAME"].ToString();
-                            EaForm.Click += new EventHandler(Get_View);
-                            tsmView.DropDownItems.Add(EaForm);
+                            tsiViewItem.Text = oRow["VIEW_NAME"].ToString();
+                            tsiViewItem.Click += new EventHandler(Get_View);
+                            tsmView.DropDownItems.Add(tsiViewItem);
                         }
                     }
 
@@ -1425,7 +1421,7 @@ namespace WorkSpace
                 iLoadedFor = (int)Shared.Tools.View.Save;
                 oSaveView = new Utilities.frmSaveView(ref oTools, viActiveView, iLoadedFor, iType, path, 0);
 
-                if (iWSPreview == 1)
+                if (iWSPreview == (int)Shared.Tools.BOOLEAN.TRUE)
                     oSaveView.PreviewEnabled = 1;
                 oSaveView.ShowDialog();
 
@@ -1507,7 +1503,7 @@ namespace WorkSpace
                 for (int i = 0; i < tsmView.DropDownItems.Count; i++)
                 {
                     if (tsmView.DropDownItems[i].GetType().ToString() == "System.Windows.Forms.ToolStripMenuItem")
-                        ((ToolStripMenuItem)tsmView.DropDownItems[i]).Image = oBlankImage;
+                        tsmView.DropDownItems[i].Image = oBlankImage;
                 }
                 tsmNormal.Image = oBullet;
                 lblSelectedView.Text = "Workspace View: Default View";
@@ -1539,7 +1535,7 @@ namespace WorkSpace
             for (int i = 0; i < tsmView.DropDownItems.Count; i++)
             {
                 if (tsmView.DropDownItems[i].GetType().ToString() == "System.Windows.Forms.ToolStripMenuItem")
-                    ((ToolStripMenuItem)tsmView.DropDownItems[i]).Image = oBlankImage;
+                    tsmView.DropDownItems[i].Image = oBlankImage;
             }
 
         }
@@ -1553,7 +1549,7 @@ namespace WorkSpace
             string[] sSQL = new string[3];
             DataSet oDs = new DataSet();
             Utilities.DocumentTools oDocTools;
-            ToolStripItem EaForm = null;
+            ToolStripItem tsiViewItem = null;
             try
             {
                 oDocTools = new Utilities.DocumentTools(ref oTools);
@@ -1582,10 +1578,10 @@ namespace WorkSpace
                 {
                     for (int i = 0; i < tsmView.DropDownItems.Count; i++)
                     {
-                        EaForm = tsmView.DropDownItems[i];
-                        if (!EaForm.Name.StartsWith("tsmView") && !EaForm.Name.StartsWith("tsmNormal") && !EaForm.Name.StartsWith("tsmChooseColumns") && !EaForm.Name.StartsWith("tsmCustomViews") && !EaForm.Name.StartsWith("workspaceViewToolStripMenuItem") && !EaForm.Name.StartsWith("tsmWFPane"))
+                        tsiViewItem = tsmView.DropDownItems[i];
+                        if (!tsiViewItem.Name.StartsWith("tsmView") && !tsiViewItem.Name.StartsWith("tsmNormal") && !tsiViewItem.Name.StartsWith("tsmChooseColumns") && !tsiViewItem.Name.StartsWith("tsmCustomViews") && !tsiViewItem.Name.StartsWith("workspaceViewToolStripMenuItem") && !tsiViewItem.Name.StartsWith("tsmWFPane"))
                         {
-                            tsmView.DropDownItems.Remove(EaForm);
+                            tsmView.DropDownItems.Remove(tsiViewItem);
                             i--;
                         }
                     }
@@ -1595,21 +1591,21 @@ namespace WorkSpace
                         tsmView.DropDownItems.Add(new ToolStripSeparator());
                         foreach (DataRow oRow in oDs.Tables[1].Rows)
                         {
-                            EaForm = new ToolStripMenuItem();
-                            EaForm.Tag = oRow["FILE_ID"].ToString();
-                            EaForm.AccessibleName = oRow["VIEW_TYPE"].ToString();
+                            tsiViewItem = new ToolStripMenuItem();
+                            tsiViewItem.Tag = oRow["FILE_ID"].ToString();
+                            tsiViewItem.AccessibleName = oRow["VIEW_TYPE"].ToString();
                             if (iViewFileId == Convert.ToInt32(oRow["FILE_ID"].ToString()))
                             {
-                                ((ToolStripMenuItem)EaForm).Image = oBullet;
+                                tsiViewItem.Image = oBullet;
                                 lblSelectedView.Text = "Workspace View: " + oRow["VIEW_NAME"].ToString();
                             }
                             else
                             {
-                                ((ToolStripMenuItem)EaForm).Image = oBlankImage;
+                                tsiViewItem.Image = oBlankImage;
                             }
-                            EaForm.Text = oRow["VIEW_NAME"].ToString();
-                            EaForm.Click += new EventHandler(Get_View);
-                            tsmView.DropDownItems.Add(EaForm);
+                            tsiViewItem.Text = oRow["VIEW_NAME"].ToString();
+                            tsiViewItem.Click += new EventHandler(Get_View);
+                            tsmView.DropDownItems.Add(tsiViewItem);
                         }
                     }
                     if (oDs.Tables[2].Rows.Count > 0)
@@ -1617,21 +1613,21 @@ namespace WorkSpace
                         tsmView.DropDownItems.Add(new ToolStripSeparator());
                         foreach (DataRow oRow in oDs.Tables[2].Rows)
                         {
-                            EaForm = new ToolStripMenuItem();
-                            EaForm.Tag = oRow["FILE_ID"].ToString();
-                            EaForm.AccessibleName = oRow["VIEW_TYPE"].ToString();
+                            tsiViewItem = new ToolStripMenuItem();
+                            tsiViewItem.Tag = oRow["FILE_ID"].ToString();
+                            tsiViewItem.AccessibleName = oRow["VIEW_TYPE"].ToString();
                             if (iViewFileId == Convert.ToInt32(oRow["FILE_ID"].ToString()))
                             {
-                                ((ToolStripMenuItem)EaForm).Image = oBullet;
+                                tsiViewItem.Image = oBullet;
                                 lblSelectedView.Text = "Workspace View: " + oRow["VIEW_NAME"].ToString();
                             }
                             else
                             {
-                                ((ToolStripMenuItem)EaForm).Image = oBlankImage;
+                                tsiViewItem.Image = oBlankImage;
                             }
-                            EaForm.Text = oRow["VIEW_NAME"].ToString();
-                            EaForm.Click += new EventHandler(Get_View);
-                            tsmView.DropDownItems.Add(EaForm);
+                            tsiViewItem.Text = oRow["VIEW_NAME"].ToString();
+                            tsiViewItem.Click += new EventHandler(Get_View);
+                            tsmView.DropDownItems.Add(tsiViewItem);
                         }
                     }
                 }
@@ -1796,7 +1792,7 @@ namespace WorkSpace
             int iTempRoutingId = -1;
             try
             {
-                if (iWSPreview == 1)
+                if (iWSPreview == (int)Shared.Tools.BOOLEAN.TRUE)
                 {
                     irowId = (grdSentItems.FocusedView as DevExpress.XtraGrid.Views.Base.ColumnView).GetSelectedRows();
                     oCurRow = new DataRow[irowId.Length];
@@ -1913,7 +1909,7 @@ namespace WorkSpace
             string sErr = string.Empty;
             try
             {
-                if (iWSPreview == 1)
+                if (iWSPreview == (int)Shared.Tools.BOOLEAN.TRUE)
                 {
                     tsmPreviewOnOff.Text = "Preview Off";
                     tsmPreviewOnOff.ToolTipText = "Click here to turn off the preview.";
@@ -1938,7 +1934,7 @@ namespace WorkSpace
                     iDisplayWorkflowPane = 1;
                     ShowWorkflowPane();
                 }
-                else if (iWSPreview == 0)
+                else if (iWSPreview == (int)Shared.Tools.BOOLEAN.FALSE)
                 {
                     tsmPreviewOnOff.Text = "Preview On";
                     tsmPreviewOnOff.ToolTipText = "Click here to turn on the preview.";
@@ -1991,13 +1987,13 @@ namespace WorkSpace
         {
              // iWSPreview starts at -1; only values 0 and 1 toggle, so a click before a preference
              // is loaded just resaves the current state.
-             if (iWSPreview == 1)
+             if (iWSPreview == (int)Shared.Tools.BOOLEAN.TRUE)
              {
-                 iWSPreview = 0;
+                 iWSPreview = (int)Shared.Tools.BOOLEAN.FALSE;
              }
-             else if (iWSPreview == 0)
+             else if (iWSPreview == (int)Shared.Tools.BOOLEAN.FALSE)
              {
-                 iWSPreview = 1;
+                 iWSPreview = (int)Shared.Tools.BOOLEAN.TRUE;
              }
              // Clearing the remembered routing makes ShowWorkflowPane reload the preview after the
              // toggle, even when the selected row has not changed.
@@ -2032,7 +2028,7 @@ namespace WorkSpace
                 int[] irowId;
                 irowId = (grdSentItems.FocusedView as DevExpress.XtraGrid.Views.Base.ColumnView).GetSelectedRows();
 
-                if (iWSPreview == 1 && irowId.Length!=0)
+                if (iWSPreview == (int)Shared.Tools.BOOLEAN.TRUE && irowId.Length!=0)
                 {
                     // A negative handle is a group row, which has no workflow to preview.
                     if (irowId[0] >= 0)
@@ -2120,12 +2116,12 @@ namespace WorkSpace
                 // iShowWFPane comes from the user's default-view row: 0 hides the pane, 1 shows it
                 // at the cached distance, and anything else (no row) hides it and expands the
                 // navigation pane.
-                if (iShowWFPane == 0)
+                if (iShowWFPane == (int)Shared.Tools.BOOLEAN.FALSE)
                 {
                     spltMain.Panel2Collapsed = true;
                     iDisplayWorkflowPane = 0;
                 }
-                else if (iShowWFPane == 1)
+                else if (iShowWFPane == (int)Shared.Tools.BOOLEAN.TRUE)
                 {
                     spltMain.Panel2Collapsed = false;
                     iDisplayWorkflowPane = 1;
@@ -2257,9 +2253,9 @@ namespace WorkSpace
             int iObjectId = -1;
             int iOrderId = -1;
             string sObjectType = string.Empty;
-            string sRefNo = string.Empty;
+            string sObjTypeName = string.Empty;
             string sErr = string.Empty;
-            DataSet odsInBox = new DataSet();
+            DataSet odsSelectedItems = new DataSet();
             try
             {
                 int[] irowId;
@@ -2272,31 +2268,31 @@ namespace WorkSpace
                     {
                         oCurRow[j] = (grdSentItems.FocusedView as DevExpress.XtraGrid.Views.Base.ColumnView).GetDataRow(irowId[j]);
                     }
-                    odsInBox.Merge(oCurRow);
-                    odsInBox.AcceptChanges();
+                    odsSelectedItems.Merge(oCurRow);
+                    odsSelectedItems.AcceptChanges();
                 }
                 if (iRetVal == 0 || iObjectId == 0 || iOrderId == 0)
                 {
                     return;
                 }
                 // Time can only be logged against one item at a time.
-                if (odsInBox.Tables[0].Rows.Count > 1)
+                if (odsSelectedItems.Tables[0].Rows.Count > 1)
                 {
                     MessageBox.Show(WMsg.MsgManager.GetMessage("M_2666"), oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
 
 
-                if (odsInBox != null && odsInBox.Tables.Count > 0 && odsInBox.Tables[0].Rows.Count == 1)
+                if (odsSelectedItems != null && odsSelectedItems.Tables.Count > 0 && odsSelectedItems.Tables[0].Rows.Count == 1)
                 {
-                    if (!odsInBox.Tables[0].Columns.Contains("STATUS")) odsInBox.Tables[0].Columns.Add("STATUS", typeof(int));
-                    sObjectType = odsInBox.Tables[0].Rows[0]["OBJECT_TYPE"].ToString();
-                    sRefNo= odsInBox.Tables[0].Rows[0]["OBJ_TYPE"].ToString();
+                    if (!odsSelectedItems.Tables[0].Columns.Contains("STATUS")) odsSelectedItems.Tables[0].Columns.Add("STATUS", typeof(int));
+                    sObjectType = odsSelectedItems.Tables[0].Rows[0]["OBJECT_TYPE"].ToString();
+                    sObjTypeName= odsSelectedItems.Tables[0].Rows[0]["OBJ_TYPE"].ToString();
 
                     // Only tasks and documents can take timesheet entries.
                     if (sObjectType != "TSK" && sObjectType != "DOC")
                     {
-                        MessageBox.Show(WMsg.MsgManager.GetMessage("M_118") + sRefNo + ".", oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(WMsg.MsgManager.GetMessage("M_118") + sObjTypeName + ".", oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
 
@@ -2305,19 +2301,19 @@ namespace WorkSpace
                         case Shared.NucleusEnumerators.ObjectType.TSK:                            
                             // The timesheet form reads TASK_NAME/TASK_ID or IDOC_ID, so those
                             // columns are copied from the generic object columns.
-                            odsInBox.Tables[0].Columns.Add("TASK_NAME", typeof(string));
-                            odsInBox.Tables[0].Columns.Add("TASK_ID", typeof(int));
-                            odsInBox.Tables[0].Rows[0]["TASK_NAME"] = odsInBox.Tables[0].Rows[0]["OBJECT_DESC"];
-                            odsInBox.Tables[0].Rows[0]["TASK_ID"] = odsInBox.Tables[0].Rows[0]["OBJECT_ID"];
+                            odsSelectedItems.Tables[0].Columns.Add("TASK_NAME", typeof(string));
+                            odsSelectedItems.Tables[0].Columns.Add("TASK_ID", typeof(int));
+                            odsSelectedItems.Tables[0].Rows[0]["TASK_NAME"] = odsSelectedItems.Tables[0].Rows[0]["OBJECT_DESC"];
+                            odsSelectedItems.Tables[0].Rows[0]["TASK_ID"] = odsSelectedItems.Tables[0].Rows[0]["OBJECT_ID"];
                         break;
 
                         case Shared.NucleusEnumerators.ObjectType.DOC:
-                        odsInBox.Tables[0].Columns.Add("IDOC_ID", typeof(int));
-                        odsInBox.Tables[0].Rows[0]["IDOC_ID"] = odsInBox.Tables[0].Rows[0]["OBJECT_ID"];
+                        odsSelectedItems.Tables[0].Columns.Add("IDOC_ID", typeof(int));
+                        odsSelectedItems.Tables[0].Rows[0]["IDOC_ID"] = odsSelectedItems.Tables[0].Rows[0]["OBJECT_ID"];
                         break;
                     } 
                     bool bIsWorkspaceObject = true, bDetailsNotInitiated = true;
-                    Timesheet.frmWorkspaceDetails oTimesheetDetails = new Timesheet.frmWorkspaceDetails(bIsWorkspaceObject, odsInBox, ref oTools);
+                    Timesheet.frmWorkspaceDetails oTimesheetDetails = new Timesheet.frmWorkspaceDetails(bIsWorkspaceObject, odsSelectedItems, ref oTools);
                     oTimesheetDetails.StartPosition = FormStartPosition.CenterScreen;
                     oTimesheetDetails.MaximizeBox = true;
                     oTimesheetDetails.MinimizeBox = true;
@@ -2344,7 +2340,7 @@ namespace WorkSpace
             }
             finally
             {
-                odsInBox = null;
+                odsSelectedItems = null;
             }
         }
 
@@ -2375,7 +2371,7 @@ namespace WorkSpace
             string sObjectType = string.Empty;
             string sRefNo = string.Empty;
             string sErr = string.Empty;
-            DataSet odsInBox = new DataSet();
+            DataSet odsSelectedItems = new DataSet();
             WSecurity.CSecurity oSecurity = new WSecurity.CSecurity(ref oTools);
             try
             {
@@ -2389,19 +2385,19 @@ namespace WorkSpace
                     {
                         oCurRow[j] = (grdSentItems.FocusedView as DevExpress.XtraGrid.Views.Base.ColumnView).GetDataRow(irowId[j]);
                     }
-                    odsInBox.Merge(oCurRow);
-                    odsInBox.AcceptChanges();
+                    odsSelectedItems.Merge(oCurRow);
+                    odsSelectedItems.AcceptChanges();
                 }
                 if (iRetVal == 0 || iObjectId == 0 || iOrderId == 0)
                 {
                     return;
                 }
-                if (odsInBox != null && odsInBox.Tables.Count > 0 && odsInBox.Tables[0].Rows.Count > 0)
+                if (odsSelectedItems != null && odsSelectedItems.Tables.Count > 0 && odsSelectedItems.Tables[0].Rows.Count > 0)
                 {
-                    int.TryParse(odsInBox.Tables[0].Rows[0]["STATUS"].ToString(), out iIsCompleted);
-                    sObjectType = odsInBox.Tables[0].Rows[0]["OBJECT_TYPE"].ToString();
-                    int.TryParse(odsInBox.Tables[0].Rows[0]["OBJECT_ID"].ToString(), out iObjectId);
-                    int.TryParse(odsInBox.Tables[0].Rows[0]["WF_TEAM_ID"].ToString(), out iIsWFTeamCreated);
+                    int.TryParse(odsSelectedItems.Tables[0].Rows[0]["STATUS"].ToString(), out iIsCompleted);
+                    sObjectType = odsSelectedItems.Tables[0].Rows[0]["OBJECT_TYPE"].ToString();
+                    int.TryParse(odsSelectedItems.Tables[0].Rows[0]["OBJECT_ID"].ToString(), out iObjectId);
+                    int.TryParse(odsSelectedItems.Tables[0].Rows[0]["WF_TEAM_ID"].ToString(), out iIsWFTeamCreated);
                     // Completed items and items with a workflow team cannot be redirected; these
                     // checks read only the first selected row, before the multi-selection check.
                     if (iIsCompleted == 1)
@@ -2415,13 +2411,13 @@ namespace WorkSpace
                         return;
                     }
                     // Redirect works on exactly one item.
-                    if (odsInBox.Tables[0].Rows.Count > 1)
+                    if (odsSelectedItems.Tables[0].Rows.Count > 1)
                     {
                         MessageBox.Show(WMsg.MsgManager.GetMessage("M_2666"), oTools.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
 
-                    if (odsInBox.Tables[0].Rows.Count == 1)
+                    if (odsSelectedItems.Tables[0].Rows.Count == 1)
                     {
                         Workflow.frmSendObject ofrmSend = new Workflow.frmSendObject(ref oTools);
                         ofrmSend.ObjectID = iObjectId;
@@ -2444,7 +2440,7 @@ namespace WorkSpace
             }
             finally
             {
-                odsInBox = null;
+                odsSelectedItems = null;
             }
         }
 
