@@ -43,9 +43,8 @@ namespace WorkSpace
 
                 foreach (DataRow drDs in oSet.Tables[0].Rows)
                 {
-                    string TableName = String.Empty;
-                    TableName = drDs["PANEL_NAME"].ToString();
-                    switch (TableName)
+                    string sPanelName = drDs["PANEL_NAME"].ToString();
+                    switch (sPanelName)
                     {
                         case "pnlTask":
                             // LOCATION_X and LOCATION_Y must hold whole numbers; any other value
@@ -113,9 +112,8 @@ namespace WorkSpace
                     if (oSet.Tables[0].AsEnumerable().Any(row => odr["WS_FOLDER_NAME"].ToString() == row.Field<String>("MODULE_NAME")))
                     {
 
-                        string TableName = string.Empty;
-                        TableName = odr["WS_FOLDER_NAME"].ToString();
-                        switch (TableName)
+                        string sName = odr["WS_FOLDER_NAME"].ToString();
+                        switch (sName)
                         {
 
                             case "Tasks":
@@ -156,15 +154,14 @@ namespace WorkSpace
                         // MODULE_NAME match; only the first match is used when names repeat.
                         iRowIndex = oSet.Tables[0].Rows.IndexOf(dr[0]);
 
-                        TableName = string.Empty;
                         // Every panel after the hidden one moves up one slot: panel at row i1+1
                         // takes the position stored for row i1 - iCtr. iCtr counts hidden panels
                         // already handled, so with two hidden panels a later panel shifts back by
                         // their combined count.
                         for (int i1 = iRowIndex; i1 < oSet.Tables[0].Rows.Count - 1; i1++)
                         {
-                            TableName = oSet.Tables[0].Rows[i1 + 1]["PANEL_NAME"].ToString();
-                            switch (TableName)
+                            sName = oSet.Tables[0].Rows[i1 + 1]["PANEL_NAME"].ToString();
+                            switch (sName)
                             {
                                 case "pnlDocument":
                                     pnlDocument.Location = new System.Drawing.Point(Convert.ToInt32(oSet.Tables[0].Rows[i1 - iCtr]["LOCATION_X"].ToString()), Convert.ToInt32(oSet.Tables[0].Rows[i1 - iCtr]["LOCATION_Y"].ToString()));
@@ -238,8 +235,7 @@ namespace WorkSpace
                         HideNavDetailGroup();
                         HideAllObjectsForAssignedWorks();
                         FillExplorerTree();
-                        int iFolderPanelId = 1;
-                        this.SelectNode(iFolderPanelId);
+                        this.SelectNode((int)Enumerators.WorkbenchFolders.Workspace);
                         break;
                     case Tools.RefreshWS.CopyOut:
                         i = this.DisplaySendItemsCount(ref sErr);
@@ -270,9 +266,9 @@ namespace WorkSpace
         /// <summary>
         /// Fills the action and information caption counts from the WORKSPACE_ITEM_COUNT result
         /// sets and writes the "(action,information)" suffix into the matching folder rows of
-        /// ODsCount. Returns 1 on success and -1 with sErr set on failure.
+        /// oDsFolder. Returns 1 on success and -1 with sErr set on failure.
         /// </summary>
-        public int DisplayWorkspaceCount(ref DataSet ODsCount, ref string sErr)
+        public int DisplayWorkspaceCount(ref DataSet oDsFolder, ref string sErr)
         {
             int iRetVal = -1;
             string sSQL = string.Empty;
@@ -314,9 +310,9 @@ namespace WorkSpace
                         if (iCount <= 0)
                             sModuleCount = "0,";
 
-                        if (ODsCount != null && ODsCount.Tables.Count > 0)
+                        if (oDsFolder != null && oDsFolder.Tables.Count > 0)
                         {
-                            odr = ODsCount.Tables[0].Select("WS_OBJECT_TYPE = 'DOC'");
+                            odr = oDsFolder.Tables[0].Select("WS_OBJECT_TYPE = 'DOC'");
                             if (odr != null && odr.Length > 0)
                             {
                                 // The folder name is rewritten only when a count is nonzero; at
@@ -332,7 +328,7 @@ namespace WorkSpace
                                 }
                             }
 
-                            ODsCount.AcceptChanges();
+                            oDsFolder.AcceptChanges();
                         }
 
                     }
@@ -355,9 +351,9 @@ namespace WorkSpace
                         //Update collection details in dataset
                         iTotalTask = iCount;
 
-                        if (ODsCount != null && ODsCount.Tables.Count > 0)
+                        if (oDsFolder != null && oDsFolder.Tables.Count > 0)
                         {
-                            odr = ODsCount.Tables[0].Select("WS_OBJECT_TYPE = 'TSK'");
+                            odr = oDsFolder.Tables[0].Select("WS_OBJECT_TYPE = 'TSK'");
                             if (odr != null && odr.Length > 0)
                             {
                                 if (iActionCount > 0 || iInformationCount > 0)
@@ -367,7 +363,7 @@ namespace WorkSpace
                                     odr[0]["INFORMATION_COUNT"] = iInformationCount;
                                 }
                             }
-                            ODsCount.AcceptChanges();
+                            oDsFolder.AcceptChanges();
                         }
                     }
 
@@ -380,9 +376,9 @@ namespace WorkSpace
                         if (iCount <= 0)
                             sModuleCount = sModuleCount + "3,";
 
-                        if (ODsCount != null && ODsCount.Tables.Count > 0)
+                        if (oDsFolder != null && oDsFolder.Tables.Count > 0)
                         {
-                            odr = ODsCount.Tables[0].Select("WS_OBJECT_TYPE = 'DCR'");
+                            odr = oDsFolder.Tables[0].Select("WS_OBJECT_TYPE = 'DCR'");
                             if (odr != null && odr.Length > 0)
                             {
                                 if (iActionCount > 0 || iInformationCount > 0)
@@ -392,7 +388,7 @@ namespace WorkSpace
                                     odr[0]["INFORMATION_COUNT"] = iInformationCount;
                                 }
                             }
-                            ODsCount.AcceptChanges();
+                            oDsFolder.AcceptChanges();
                         }
                     }
 
@@ -406,9 +402,9 @@ namespace WorkSpace
                         if (iCount <= 0)
                             sModuleCount = sModuleCount + "4,";
 
-                        if (ODsCount != null && ODsCount.Tables.Count > 0)
+                        if (oDsFolder != null && oDsFolder.Tables.Count > 0)
                         {
-                            odr = ODsCount.Tables[0].Select("WS_OBJECT_TYPE = 'DCN'");
+                            odr = oDsFolder.Tables[0].Select("WS_OBJECT_TYPE = 'DCN'");
                             if (odr != null && odr.Length > 0)
                             {
                                 if (iActionCount > 0 || iInformationCount > 0)
@@ -418,7 +414,7 @@ namespace WorkSpace
                                     odr[0]["INFORMATION_COUNT"] = iInformationCount;
                                 }
                             }
-                            ODsCount.AcceptChanges();
+                            oDsFolder.AcceptChanges();
                         }
                     }
 
@@ -429,9 +425,9 @@ namespace WorkSpace
                         lblNewMOMCaption.Text = "Action items pending with me for Action (" + iActionCount + ")";
                         lblMOMCaption.Text = "Action items for Information (" + iInformationCount + ")";
 
-                        if (ODsCount != null && ODsCount.Tables.Count > 0)
+                        if (oDsFolder != null && oDsFolder.Tables.Count > 0)
                         {
-                            odr = ODsCount.Tables[0].Select("WS_OBJECT_TYPE = 'MOM'");
+                            odr = oDsFolder.Tables[0].Select("WS_OBJECT_TYPE = 'MOM'");
                             if (odr != null && odr.Length > 0)
                             {
                                 if (iActionCount > 0 || iInformationCount > 0)
@@ -441,7 +437,7 @@ namespace WorkSpace
                                     odr[0]["INFORMATION_COUNT"] = iInformationCount;
                                 }
                             }
-                            ODsCount.AcceptChanges();
+                            oDsFolder.AcceptChanges();
                         }
                     }
 
@@ -455,9 +451,9 @@ namespace WorkSpace
                     if (oDsCounts != null && oDsCounts.Tables.Count > 7 && oDsCounts.Tables[7].Rows.Count > 0)
                     {
                         nbiRoutedItems.Caption = "Sent Items (" + oDsCounts.Tables[7].Rows[0][0].ToString() + ")";
-                        if (ODsCount != null && ODsCount.Tables.Count > 0)
+                        if (oDsFolder != null && oDsFolder.Tables.Count > 0)
                         {
-                            odr = ODsCount.Tables[0].Select("WS_OBJECT_TYPE = 'SIT'");
+                            odr = oDsFolder.Tables[0].Select("WS_OBJECT_TYPE = 'SIT'");
                             if (odr != null && odr.Length > 0)
                             {
                                 // The direct (int) cast needs the column to come back as an Int32;
@@ -465,7 +461,7 @@ namespace WorkSpace
                                 odr[0]["ACTION_COUNT"] = (int)oDsCounts.Tables[7].Rows[0][0];
                                 odr[0]["INFORMATION_COUNT"] = 0;
                             }
-                            ODsCount.AcceptChanges();
+                            oDsFolder.AcceptChanges();
                         }
                     }
 
@@ -482,9 +478,9 @@ namespace WorkSpace
                             if (iCount <= 0)
                                 sModuleCount = sModuleCount + "2,";
 
-                            if (ODsCount != null && ODsCount.Tables.Count > 0)
+                            if (oDsFolder != null && oDsFolder.Tables.Count > 0)
                             {
-                                odr = ODsCount.Tables[0].Select("WS_OBJECT_TYPE = 'PRT'");
+                                odr = oDsFolder.Tables[0].Select("WS_OBJECT_TYPE = 'PRT'");
                                 if (odr != null && odr.Length > 0)
                                 {
                                     if (iActionCount > 0 || iInformationCount > 0)
@@ -494,7 +490,7 @@ namespace WorkSpace
                                         odr[0]["INFORMATION_COUNT"] = iInformationCount;
                                     }
                                 }
-                                ODsCount.AcceptChanges();
+                                oDsFolder.AcceptChanges();
                             }
                         }
                     }
@@ -510,9 +506,9 @@ namespace WorkSpace
                             if (iCount <= 0)
                                 sModuleCount = sModuleCount + "8,";
 
-                            if (ODsCount != null && ODsCount.Tables.Count > 0)
+                            if (oDsFolder != null && oDsFolder.Tables.Count > 0)
                             {
-                                odr = ODsCount.Tables[0].Select("WS_OBJECT_TYPE = 'BOM'");
+                                odr = oDsFolder.Tables[0].Select("WS_OBJECT_TYPE = 'BOM'");
                                 if (odr != null && odr.Length > 0)
                                 {
                                     if (iActionCount > 0 || iInformationCount > 0)
@@ -522,7 +518,7 @@ namespace WorkSpace
                                         odr[0]["INFORMATION_COUNT"] = iInformationCount;
                                     }
                                 }
-                                ODsCount.AcceptChanges();
+                                oDsFolder.AcceptChanges();
                             }
                         }
                     }
@@ -537,9 +533,9 @@ namespace WorkSpace
                         if (iCount <= 0)
                             sModuleCount = sModuleCount + "39,";
 
-                        if (ODsCount != null && ODsCount.Tables.Count > 0)
+                        if (oDsFolder != null && oDsFolder.Tables.Count > 0)
                         {
-                            odr = ODsCount.Tables[0].Select("WS_OBJECT_TYPE = 'SBT'");
+                            odr = oDsFolder.Tables[0].Select("WS_OBJECT_TYPE = 'SBT'");
                             if (odr != null && odr.Length > 0)
                             {
                                 if (iActionCount > 0 || iInformationCount > 0)
@@ -550,7 +546,7 @@ namespace WorkSpace
                                 }
                             }
 
-                            ODsCount.AcceptChanges();
+                            oDsFolder.AcceptChanges();
                         }
                     }
 
@@ -703,23 +699,17 @@ namespace WorkSpace
 
         private int DisplayOutboxCount(System.Data.DataSet oDsOutbox, ref string sErr)
         {
-            int iret = 1;
-
-            return iret;
+            return 1;
         }
 
         private int DisplayOutboxCount(ref string sErr)
         {
-            int iret = 1;
-
-            return iret;
+            return 1;
         }
 
         private int DisplaySendItemsCount(ref string sErr)
         {
-            int iret = 1;
-
-            return iret;
+            return 1;
         }
 
         /// <summary>

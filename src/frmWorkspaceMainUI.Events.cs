@@ -50,7 +50,7 @@ namespace WorkSpace
                 // When the selected folder id is 1 after the steps above, the title is reset to
                 // the plain category caption and the category node is selected again, overriding
                 // any folder name set just before.
-                if (this.iSelectedFolderId == 1)
+                if (this.iSelectedFolderId == (int)Enumerators.WorkbenchFolders.Workspace)
                 {
                     this.Text = "Workspace - Change Request";
                     this.iSelectedFolderId = (int)Enumerators.ChangeCategory.ChangeRequest;
@@ -91,7 +91,7 @@ namespace WorkSpace
                         this.Text = "Workspace - Change Note - " + this.sFolderName;
                     }
                 }
-                if (this.iSelectedFolderId == 1)
+                if (this.iSelectedFolderId == (int)Enumerators.WorkbenchFolders.Workspace)
                 {
                     this.Text = "Workspace - Change Note";
                     this.iSelectedFolderId = (int)Enumerators.ChangeCategory.ChangeNotice;
@@ -130,7 +130,7 @@ namespace WorkSpace
                     }
                 }
 
-                if (this.iSelectedFolderId == 1)
+                if (this.iSelectedFolderId == (int)Enumerators.WorkbenchFolders.Workspace)
                 {
                     this.Text = "Workspace - Action Items";
                     this.iSelectedFolderId = (int)Enumerators.ChangeCategory.MOM;
@@ -167,7 +167,7 @@ namespace WorkSpace
                     this.Text = "Workspace - My Documents - " + sFolderName;
                 }
             }
-            if (this.iSelectedFolderId == 1)
+            if (this.iSelectedFolderId == (int)Enumerators.WorkbenchFolders.Workspace)
             {
                 this.Text = "Workspace - My Documents";
                 this.iSelectedFolderId = (int)Enumerators.ChangeCategory.Folder;
@@ -222,19 +222,17 @@ namespace WorkSpace
         /// </summary>
         private int AssignedWorksSetting(ref String sErr)
         {
-            int i = -1;
             try
             {
                 this.Text = "Workspace - Assigned Works";
                 EnableNavbarItems(false);
-                i = 1;
+                return 1;
             }
             catch (Exception ex)
             {
-                i = -1;
                 sErr = ex.Message;
+                return -1;
             }
-            return i;
         }
 
         private void nbiRoutingItems_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
@@ -651,8 +649,7 @@ namespace WorkSpace
             {
                 // The picture click handlers do not read their EventArgs, so null is passed
                 // through.
-                System.EventArgs e1 = null;
-                this.pctTask_Click(sender, e1);
+                this.pctTask_Click(sender, null);
             }
             catch (Exception Ex)
             {
@@ -668,8 +665,7 @@ namespace WorkSpace
         {
             try
             {
-                System.EventArgs e1 = null;
-                this.pctDocument_Click(sender, e1);
+                this.pctDocument_Click(sender, null);
             }
             catch (Exception Ex)
             {
@@ -683,8 +679,7 @@ namespace WorkSpace
         {
             try
             {
-                System.EventArgs e1 = null;
-                this.pctCR_Click(sender, e1);
+                this.pctCR_Click(sender, null);
             }
             catch (Exception Ex)
             {
@@ -698,8 +693,7 @@ namespace WorkSpace
         {
             try
             {
-                System.EventArgs e1 = null;
-                this.pctCN_Click(sender, e1);
+                this.pctCN_Click(sender, null);
             }
             catch (Exception Ex)
             {
@@ -713,8 +707,7 @@ namespace WorkSpace
         {
             try
             {
-                System.EventArgs e1 = null;
-                this.pctMOM_Click(sender, e1);
+                this.pctMOM_Click(sender, null);
             }
             catch (Exception Ex)
             {
@@ -728,8 +721,7 @@ namespace WorkSpace
         {
             try
             {
-                System.EventArgs e1 = null;
-                this.pctMyDocs_Click(sender, e1);
+                this.pctMyDocs_Click(sender, null);
             }
             catch (Exception Ex)
             {
@@ -769,9 +761,8 @@ namespace WorkSpace
             try
             {
                 this.WindowState = FormWindowState.Minimized;
-                // iState tracks the window state for the restore button: 1 minimized, 2 maximized,
-                // 0 normal.
-                this.iState = 1;
+                // iState tracks the window state for the restore button.
+                this.iState = (int)FormWindowState.Minimized;
             }
             catch { }
         }
@@ -789,17 +780,17 @@ namespace WorkSpace
         {
             try
             {
-                // The restore button toggles: from the maximized state (2) it goes to normal, from
-                // any other state to maximized.
-                if (this.iState == 2)
+                // The restore button toggles: from the maximized state it goes to normal, from any
+                // other state to maximized.
+                if (this.iState == (int)FormWindowState.Maximized)
                 {
                     this.WindowState = FormWindowState.Normal;
-                    this.iState = 0;
+                    this.iState = (int)FormWindowState.Normal;
                 }
                 else
                 {
                     this.WindowState = FormWindowState.Maximized;
-                    this.iState = 2;
+                    this.iState = (int)FormWindowState.Maximized;
                 }
             }
             catch { }
@@ -880,44 +871,38 @@ namespace WorkSpace
         /// </summary>
         private void nbiTask_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
-            System.EventArgs e1 = null;
             HideNavDetailGroup();
-            this.pctTask_Click(sender, e1);
+            this.pctTask_Click(sender, null);
         }
 
         private void nbiDocuments_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
-            System.EventArgs e1 = null;
             HideNavDetailGroup();
-            this.pctDocument_Click(sender, e1);
+            this.pctDocument_Click(sender, null);
         }
 
         private void nbiCR_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
-            System.EventArgs e1 = null;
             HideNavDetailGroup();
-            this.pctCR_Click(sender, e1);
+            this.pctCR_Click(sender, null);
         }
 
         private void nbiCN_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
-            System.EventArgs e1 = null;
             HideNavDetailGroup();
-            this.pctCN_Click(sender, e1);
+            this.pctCN_Click(sender, null);
         }
 
         private void nbiMOM_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
-            System.EventArgs e1 = null;
             HideNavDetailGroup();
-            this.pctMOM_Click(sender, e1);
+            this.pctMOM_Click(sender, null);
         }
 
         private void nbiMyDocs_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
-            System.EventArgs e1 = null;
             HideNavDetailGroup();
-            this.pctMyDocs_Click(sender, e1);
+            this.pctMyDocs_Click(sender, null);
         }
 
         #endregion
@@ -946,7 +931,7 @@ namespace WorkSpace
                     }
                 }
 
-                if (this.iSelectedFolderId == 1)
+                if (this.iSelectedFolderId == (int)Enumerators.WorkbenchFolders.Workspace)
                 {
                     this.Text = "Workspace - Part";
                     this.iSelectedFolderId = (int)Enumerators.ChangeCategory.Part;
@@ -967,8 +952,7 @@ namespace WorkSpace
         {
             try
             {
-                System.EventArgs e1 = null;
-                this.pctPart_Click(sender, e1);
+                this.pctPart_Click(sender, null);
             }
             catch (Exception Ex)
             {
@@ -999,7 +983,7 @@ namespace WorkSpace
                         this.Text = "Workspace - BOM - " + this.sFolderName;
                     }
                 }
-                if (this.iSelectedFolderId == 1)
+                if (this.iSelectedFolderId == (int)Enumerators.WorkbenchFolders.Workspace)
                 {
                     this.Text = "Workspace - BOM";
                     this.iSelectedFolderId = (int)Enumerators.ChangeCategory.BOM;
@@ -1018,24 +1002,21 @@ namespace WorkSpace
 
         private void nbiPart_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
-            System.EventArgs e1 = null;
             HideNavDetailGroup();
-            this.pctPart_Click(sender, e1);
+            this.pctPart_Click(sender, null);
         }
 
         private void nbiBOM_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
-            System.EventArgs e1 = null;
             HideNavDetailGroup();
-            this.pctBOM_Click(sender, e1);
+            this.pctBOM_Click(sender, null);
         }
 
         private void llblBOM_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             try
             {
-                System.EventArgs e1 = null;
-                this.pctBOM_Click(sender, e1);
+                this.pctBOM_Click(sender, null);
             }
             catch (Exception Ex)
             {

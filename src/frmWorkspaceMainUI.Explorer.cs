@@ -79,23 +79,23 @@ namespace WorkSpace
                             sWSWorkflow = "DOC";
                             break;
                         case Enumerators.WorkSpaceObjects.WrenchCR:
-                            iStartupWSObject = 4;
+                            iStartupWSObject = (int)Enumerators.ChangeCategory.ChangeRequest;
                             sWSWorkflow = "DCR";
                             break;
                         case Enumerators.WorkSpaceObjects.WrenchCN:
-                            iStartupWSObject = 5;
+                            iStartupWSObject = (int)Enumerators.ChangeCategory.ChangeNotice;
                             sWSWorkflow = "DCN";
                             break;
                         case Enumerators.WorkSpaceObjects.WrenchMOM:
-                            iStartupWSObject = 6;
+                            iStartupWSObject = (int)Enumerators.ChangeCategory.MOM;
                             sWSWorkflow = "MOM";
                             break;
                         case Enumerators.WorkSpaceObjects.WrenchPart:
-                            iStartupWSObject = 8;
+                            iStartupWSObject = (int)Enumerators.ChangeCategory.Part;
                             sWSWorkflow = "PRT";
                             break;
                         case Enumerators.WorkSpaceObjects.WrenchBOM:
-                            iStartupWSObject = 9;
+                            iStartupWSObject = (int)Enumerators.ChangeCategory.BOM;
                             sWSWorkflow = "BOM";
                             break;
                         case Enumerators.WorkSpaceObjects.WrenchProfile:
@@ -319,16 +319,16 @@ namespace WorkSpace
 				int iFolderId = -1;
 				int iFolderAccessType = -1;
 				int iParentPublished = -1;
-				string sWSPermission = string.Empty;
-				string sWSPermissionValue = string.Empty;
+				string sSmartFolderSql = string.Empty;
+				string sSmartFolderId = string.Empty;
 				string sActualValue = string.Empty;
 				int iWSFolderId=0;
 
 
-				sWSPermission = "SELECT WS_FOLDER_ID FROM WS_FOLDER WHERE WS_FOLDER_NAME='SMART FOLDERS'";
-				oTools.GetFieldValue(sWSPermission, ref sWSPermissionValue, ref sActualValue);
-				if (sWSPermissionValue.Length > 0)
-					iWSFolderId = oTools.ConvertToInt(sWSPermissionValue);
+				sSmartFolderSql = "SELECT WS_FOLDER_ID FROM WS_FOLDER WHERE WS_FOLDER_NAME='SMART FOLDERS'";
+				oTools.GetFieldValue(sSmartFolderSql, ref sSmartFolderId, ref sActualValue);
+				if (sSmartFolderId.Length > 0)
+					iWSFolderId = oTools.ConvertToInt(sSmartFolderId);
 				// Use 12 when the lookup finds no row or returns a non-positive id.
 				if (iWSFolderId <= 0)
 					iWSFolderId = 12;
@@ -449,7 +449,7 @@ namespace WorkSpace
 			string[] sSqlArray = new string[4];
 			string sAdditionalCondition = "";
 			DataSet oDsFolder = null;
-            int iHiddenModulesCount = -1;
+            int iHiddenFoldersCount = -1;
 			try
 			{
 				
@@ -507,7 +507,7 @@ namespace WorkSpace
 					throw (new Exception(sErr));
 				// HideFolder reads the module folders and the modules hidden in the explorer.
 				oDtFolder = oDsFolder.Tables[0];
-				oDtHiddenFolders = oDsFolder.Tables[2];
+				oDtHiddenModules = oDsFolder.Tables[2];
 				//Fills Smart Folders data to WS_FOLDER
 				DataTable SmartFolderDt = new DataTable();
 				GetSmartFolderDetails(ref SmartFolderDt);
@@ -523,7 +523,7 @@ namespace WorkSpace
                     && oDsFolder.Tables.Count > 3
                     && oDsFolder.Tables[3].Rows.Count > 0)
                 {
-                	int.TryParse(oDsFolder.Tables[3].Rows[0]["HIDDENNUM"].ToString(), out iHiddenModulesCount);
+                	int.TryParse(oDsFolder.Tables[3].Rows[0]["HIDDENNUM"].ToString(), out iHiddenFoldersCount);
                 }
                 
                 // This appends the hidden count to the Workspace label, for example 3 gives
@@ -536,10 +536,10 @@ namespace WorkSpace
 					DataRow[] foundrow = oDsFolder.Tables[0].Select("NEW_FOLDER_NAME = 'Workspace'");
 					if (foundrow.Length > 0)
 					{
-						if (iHiddenModulesCount > 1)
-							foundrow[0]["NEW_FOLDER_NAME"] = foundrow[0]["NEW_FOLDER_NAME"].ToString() + " [" + iHiddenModulesCount + " Hidden Folders]";
-						else if (iHiddenModulesCount == 1)
-							foundrow[0]["NEW_FOLDER_NAME"] = foundrow[0]["NEW_FOLDER_NAME"].ToString() + " [" + iHiddenModulesCount + " Hidden Folder]";
+						if (iHiddenFoldersCount > 1)
+							foundrow[0]["NEW_FOLDER_NAME"] = foundrow[0]["NEW_FOLDER_NAME"].ToString() + " [" + iHiddenFoldersCount + " Hidden Folders]";
+						else if (iHiddenFoldersCount == 1)
+							foundrow[0]["NEW_FOLDER_NAME"] = foundrow[0]["NEW_FOLDER_NAME"].ToString() + " [" + iHiddenFoldersCount + " Hidden Folder]";
 
 						oDsFolder.AcceptChanges();
 					}
@@ -609,7 +609,7 @@ namespace WorkSpace
 			e.Node.Selected = true;
 			tsmHideModule.Enabled = true;
 			// Folder 1 cannot be hidden, so the hide command is not shown for it.
-			if (oTools.ConvertToInt(this.xtlWrenchFolder.Selection[0]["WS_FOLDER_ID"].ToString().Trim()) == 1)
+			if (oTools.ConvertToInt(this.xtlWrenchFolder.Selection[0]["WS_FOLDER_ID"].ToString().Trim()) == (int)Enumerators.WorkbenchFolders.Workspace)
 			{
 				tsmHideModule.Visible = false;
 			}
@@ -622,34 +622,34 @@ namespace WorkSpace
 			this.xtlWrenchFolder.OptionsBehavior.Editable = false;
 			DisplayFolderDetails(xtlWrenchFolder, sender);
             //To display breadcrumb module based on TreeNode Selection
-            int previousitem = -1;
-            int smallestnode = -1;
+            int iPreviousFolderId = -1;
+            int iHistoryCount = -1;
             int iNodeSelectionCount = -1;
-            int iSelectedNode = -1;
+            int iNodeFolderId = -1;
             DataRow dr;
             TreeListNode parentNode = xtlWrenchFolder.FocusedNode;
             iNodeSelectionCount = xtlWrenchFolder.Selection.Count;
             if (iNodeSelectionCount > 0)
             {
 				
-                smallestnode = oDtFolderSelectionHistory.Rows.Count;
+                iHistoryCount = oDtFolderSelectionHistory.Rows.Count;
                 // The history table needs at least one row here; the last row is the previously
                 // visited folder, and it is not added again.
-                int.TryParse(oDtFolderSelectionHistory.Rows[smallestnode - 1]["WS_FOLDER_ID"].ToString(), out previousitem);
-                foreach (TreeListNode s1 in xtlWrenchFolder.Selection)
+                int.TryParse(oDtFolderSelectionHistory.Rows[iHistoryCount - 1]["WS_FOLDER_ID"].ToString(), out iPreviousFolderId);
+                foreach (TreeListNode oNode in xtlWrenchFolder.Selection)
                 {
-                    int.TryParse(s1.GetValue("WS_FOLDER_ID").ToString(), out iSelectedNode);
-                    if (iSelectedNode != previousitem)
+                    int.TryParse(oNode.GetValue("WS_FOLDER_ID").ToString(), out iNodeFolderId);
+                    if (iNodeFolderId != iPreviousFolderId)
                     {
 						// This copies the row at the node's Id position from a table built from
 						// the sorted view, then appends it to the selection history.
-						dr = ((DataView)(s1.TreeList.DataSource)).ToTable().Rows[s1.Id];
+						dr = ((DataView)(oNode.TreeList.DataSource)).ToTable().Rows[oNode.Id];
 						oDtFolderSelectionHistory.ImportRow(dr);
                     }
                 }
-				// After the loop, iSelectedNode holds the id of the last selected node, so the
-				// main panel loads only when that node is folder 1.
-				if (iSelectedNode == 1)
+				// After the loop, iNodeFolderId holds the id of the last selected node, so the
+				// main panel loads only when that node is the Workspace folder.
+				if (iNodeFolderId == (int)Enumerators.WorkbenchFolders.Workspace)
 				{
 					WSMainPanelLoad();					
 				}
@@ -671,7 +671,7 @@ namespace WorkSpace
 		{
 			string sObject_Type = string.Empty;
 			EventArgs e = null;
-			string sModule = string.Empty;
+			string sErr = string.Empty;
 			//To Open the View the Content from the Nav Panel directly
 			try
 			{
@@ -737,10 +737,10 @@ namespace WorkSpace
 						pctBOM_Click(sender, e);
 						break;
 					case "OUT":
-						CallOutBox(ref sModule);
+						CallOutBox(ref sErr);
 						break;
 					case "SIT":
-						CallSentitems(ref sModule);
+						CallSentitems(ref sErr);
 						break;
 					case "DOC_PF":
 						ShowPresonalFolder(iSelectedFolderId);

@@ -11,13 +11,13 @@ namespace WorkSpace
             string sCheckObject = string.Empty;
             try
             {
-                if (oDtHiddenFolders != null)
+                if (oDtHiddenModules != null)
                 {
-                    if (oDtHiddenFolders.Rows.Count > 0)
+                    if (oDtHiddenModules.Rows.Count > 0)
                     {
-                        for (int iFld = 0; iFld < oDtHiddenFolders.Rows.Count; iFld++)
+                        for (int iFld = 0; iFld < oDtHiddenModules.Rows.Count; iFld++)
                         {
-                            iObj = oDtFolder.Select("OBJECT_TYPE=" + oDtHiddenFolders.Rows[iFld]["MODULE_OBJ_TYPE"].ToString() + "");
+                            iObj = oDtFolder.Select("OBJECT_TYPE=" + oDtHiddenModules.Rows[iFld]["MODULE_OBJ_TYPE"].ToString() + "");
                             if (iObj != null)
                             {
                                 if (iObj.Length > 0)
@@ -35,7 +35,7 @@ namespace WorkSpace
                                             lblMyDocCaption.Location = new System.Drawing.Point(113, 142);
                                             lblNewMyDocCaption.Location = new System.Drawing.Point(113, 150);                                         
                                             iObj = null;
-                                            iObj = oDtHiddenFolders.Select("MODULE_OBJ_TYPE=2");
+                                            iObj = oDtHiddenModules.Select("MODULE_OBJ_TYPE=2");
                                             bool bPart = iObj != null && iObj.Length == 0;
                                             if (bPart)
                                             {
@@ -44,7 +44,7 @@ namespace WorkSpace
                                                 lblPartCaption.Location = new System.Drawing.Point(112, 219);
                                                 lblNewPartCaption.Location = new System.Drawing.Point(112, 232);
                                                 iObj = null;
-                                                iObj = oDtHiddenFolders.Select("MODULE_OBJ_TYPE=8");
+                                                iObj = oDtHiddenModules.Select("MODULE_OBJ_TYPE=8");
                                                 if (iObj != null)
                                                 {
                                                     if (iObj.Length == 0)
@@ -59,7 +59,7 @@ namespace WorkSpace
                                             else
                                             {
                                                 iObj = null;
-                                                iObj = oDtHiddenFolders.Select("MODULE_OBJ_TYPE=8");
+                                                iObj = oDtHiddenModules.Select("MODULE_OBJ_TYPE=8");
                                                 if (iObj != null)
                                                 {
                                                     if (iObj.Length == 0)
@@ -78,7 +78,7 @@ namespace WorkSpace
                                             lblCNCaption.Visible = false;
                                             lblNewCNCaption.Visible = false; 
                                             iObj = null;
-                                            iObj = oDtHiddenFolders.Select("MODULE_OBJ_TYPE=3");
+                                            iObj = oDtHiddenModules.Select("MODULE_OBJ_TYPE=3");
                                             if (iObj != null && iObj.Length == 0)
                                             {
                                                 pctMOM.Location = new System.Drawing.Point(419, 125);
@@ -96,7 +96,7 @@ namespace WorkSpace
                                             break;
                                         case "DCR":                                            
                                             iObj = null;
-                                            iObj = oDtHiddenFolders.Select("MODULE_OBJ_TYPE=4");
+                                            iObj = oDtHiddenModules.Select("MODULE_OBJ_TYPE=4");
                                             if (iObj != null)
                                             {
                                                 if (iObj.Length == 0)
@@ -118,13 +118,13 @@ namespace WorkSpace
                                             lblPartCaption.Visible = false;
                                             lblNewPartCaption.Visible = false;
                                             iObj = null;
-                                            iObj = oDtHiddenFolders.Select("MODULE_OBJ_TYPE=8");
+                                            iObj = oDtHiddenModules.Select("MODULE_OBJ_TYPE=8");
                                             if (iObj != null)
                                             {
                                                 if (iObj.Length == 0)
                                                 {
                                                     iObj = null;
-                                                    iObj = oDtHiddenFolders.Select("MODULE_OBJ_TYPE=0");
+                                                    iObj = oDtHiddenModules.Select("MODULE_OBJ_TYPE=0");
                                                     if (iObj != null)
                                                     {
                                                         if (iObj.Length == 0)
@@ -220,67 +220,67 @@ namespace WorkSpace
                             oDsFolder.Tables[0].Rows[iCPFolder]["IMAGE_INDEX"] = 0;
                             break;
                         case "TSK":
-                            if (Convert.ToInt32(oDsFolder.Tables[0].Rows[iCPFolder]["WS_PARENT_FOLDER_ID"].ToString()) == 1)
+                            if (Convert.ToInt32(oDsFolder.Tables[0].Rows[iCPFolder]["WS_PARENT_FOLDER_ID"].ToString()) == (int)Shared.Enumerators.WorkbenchFolders.Workspace)
                                 oDsFolder.Tables[0].Rows[iCPFolder]["IMAGE_INDEX"] = 1;
                             else
                                 oDsFolder.Tables[0].Rows[iCPFolder]["IMAGE_INDEX"] = 11;
                             break;
                         case "DOC":
-                            if (Convert.ToInt32(oDsFolder.Tables[0].Rows[iCPFolder]["WS_PARENT_FOLDER_ID"].ToString()) == 1)
+                            if (Convert.ToInt32(oDsFolder.Tables[0].Rows[iCPFolder]["WS_PARENT_FOLDER_ID"].ToString()) == (int)Shared.Enumerators.WorkbenchFolders.Workspace)
                                 oDsFolder.Tables[0].Rows[iCPFolder]["IMAGE_INDEX"] = 2;
                             else
                                 oDsFolder.Tables[0].Rows[iCPFolder]["IMAGE_INDEX"] = 11;
                             break;
                         case "DCR":
-                            if (Convert.ToInt32(oDsFolder.Tables[0].Rows[iCPFolder]["WS_PARENT_FOLDER_ID"].ToString()) == 1)
+                            if (Convert.ToInt32(oDsFolder.Tables[0].Rows[iCPFolder]["WS_PARENT_FOLDER_ID"].ToString()) == (int)Shared.Enumerators.WorkbenchFolders.Workspace)
                                 oDsFolder.Tables[0].Rows[iCPFolder]["IMAGE_INDEX"] = 3;
                             else
                                 oDsFolder.Tables[0].Rows[iCPFolder]["IMAGE_INDEX"] = 11;
                             break;
                         case "DCN":
-                            if (Convert.ToInt32(oDsFolder.Tables[0].Rows[iCPFolder]["WS_PARENT_FOLDER_ID"].ToString()) == 1)
+                            if (Convert.ToInt32(oDsFolder.Tables[0].Rows[iCPFolder]["WS_PARENT_FOLDER_ID"].ToString()) == (int)Shared.Enumerators.WorkbenchFolders.Workspace)
                                 oDsFolder.Tables[0].Rows[iCPFolder]["IMAGE_INDEX"] = 4;
                             else
                                 oDsFolder.Tables[0].Rows[iCPFolder]["IMAGE_INDEX"] = 11;
                             break;
                         case "MOM":
-                            if (Convert.ToInt32(oDsFolder.Tables[0].Rows[iCPFolder]["WS_PARENT_FOLDER_ID"].ToString()) == 1)
+                            if (Convert.ToInt32(oDsFolder.Tables[0].Rows[iCPFolder]["WS_PARENT_FOLDER_ID"].ToString()) == (int)Shared.Enumerators.WorkbenchFolders.Workspace)
                                 oDsFolder.Tables[0].Rows[iCPFolder]["IMAGE_INDEX"] = 5;
                             else
                                 oDsFolder.Tables[0].Rows[iCPFolder]["IMAGE_INDEX"] = 11;
                             break;
                         case "SBT":
-                            if (Convert.ToInt32(oDsFolder.Tables[0].Rows[iCPFolder]["WS_PARENT_FOLDER_ID"].ToString()) == 1)
+                            if (Convert.ToInt32(oDsFolder.Tables[0].Rows[iCPFolder]["WS_PARENT_FOLDER_ID"].ToString()) == (int)Shared.Enumerators.WorkbenchFolders.Workspace)
                                 oDsFolder.Tables[0].Rows[iCPFolder]["IMAGE_INDEX"] = 12;
                             else
                                 oDsFolder.Tables[0].Rows[iCPFolder]["IMAGE_INDEX"] = 11;
                             break;                            
                         case "MYD":
-                            if (Convert.ToInt32(oDsFolder.Tables[0].Rows[iCPFolder]["WS_PARENT_FOLDER_ID"].ToString()) == 1)
+                            if (Convert.ToInt32(oDsFolder.Tables[0].Rows[iCPFolder]["WS_PARENT_FOLDER_ID"].ToString()) == (int)Shared.Enumerators.WorkbenchFolders.Workspace)
                                 oDsFolder.Tables[0].Rows[iCPFolder]["IMAGE_INDEX"] = 6;
                             else
                                 oDsFolder.Tables[0].Rows[iCPFolder]["IMAGE_INDEX"] = 11;
                             break;
                         case "PRT":
-                            if (Convert.ToInt32(oDsFolder.Tables[0].Rows[iCPFolder]["WS_PARENT_FOLDER_ID"].ToString()) == 1)
+                            if (Convert.ToInt32(oDsFolder.Tables[0].Rows[iCPFolder]["WS_PARENT_FOLDER_ID"].ToString()) == (int)Shared.Enumerators.WorkbenchFolders.Workspace)
                                 oDsFolder.Tables[0].Rows[iCPFolder]["IMAGE_INDEX"] = 7;
                             else
                                 oDsFolder.Tables[0].Rows[iCPFolder]["IMAGE_INDEX"] = 11;
                             break;
                         case "BOM":
-                            if (Convert.ToInt32(oDsFolder.Tables[0].Rows[iCPFolder]["WS_PARENT_FOLDER_ID"].ToString()) == 1)
+                            if (Convert.ToInt32(oDsFolder.Tables[0].Rows[iCPFolder]["WS_PARENT_FOLDER_ID"].ToString()) == (int)Shared.Enumerators.WorkbenchFolders.Workspace)
                                 oDsFolder.Tables[0].Rows[iCPFolder]["IMAGE_INDEX"] = 8;
                             else
                                 oDsFolder.Tables[0].Rows[iCPFolder]["IMAGE_INDEX"] = 11;
                             break;
                         case "OUT":
-                            if (Convert.ToInt32(oDsFolder.Tables[0].Rows[iCPFolder]["WS_PARENT_FOLDER_ID"].ToString()) == 1)
+                            if (Convert.ToInt32(oDsFolder.Tables[0].Rows[iCPFolder]["WS_PARENT_FOLDER_ID"].ToString()) == (int)Shared.Enumerators.WorkbenchFolders.Workspace)
                                 oDsFolder.Tables[0].Rows[iCPFolder]["IMAGE_INDEX"] = 9;
                             else
                                 oDsFolder.Tables[0].Rows[iCPFolder]["IMAGE_INDEX"] = 11;
                             break;  
                         case "SIT":
-                            if (Convert.ToInt32(oDsFolder.Tables[0].Rows[iCPFolder]["WS_PARENT_FOLDER_ID"].ToString()) == 1)
+                            if (Convert.ToInt32(oDsFolder.Tables[0].Rows[iCPFolder]["WS_PARENT_FOLDER_ID"].ToString()) == (int)Shared.Enumerators.WorkbenchFolders.Workspace)
                                 oDsFolder.Tables[0].Rows[iCPFolder]["IMAGE_INDEX"] = 10;
                             else
                                 oDsFolder.Tables[0].Rows[iCPFolder]["IMAGE_INDEX"] = 11;
@@ -544,7 +544,7 @@ namespace WorkSpace
 
             System.Data.DataRow[] iObj;            
             System.Data.DataTable oWsDT = ((System.Data.DataView)(xtlWrenchFolder.DataSource)).ToTable(); 
-            int iFolderID = 0;
+            int iFocusedFolderId = 0;
             try
             {
                 iObj = oWsDT.Select("WS_FOLDER_ID = " + iFolderId);
@@ -566,7 +566,7 @@ namespace WorkSpace
                         }
                         if (xtlWrenchFolder.Selection.Count > 0)
                         {
-                            iFolderID = Convert.ToInt32(xtlWrenchFolder.Selection[0].GetValue("WS_FOLDER_ID"));
+                            iFocusedFolderId = Convert.ToInt32(xtlWrenchFolder.Selection[0].GetValue("WS_FOLDER_ID"));
                         }
 
                         xtlWrenchFolder.BeforeFocusNode -= new DevExpress.XtraTreeList.BeforeFocusNodeEventHandler(this.xtlWrenchFolder_BeforeFocusNode);
@@ -594,8 +594,8 @@ namespace WorkSpace
                             LoadTreeGridState();
                         }
                         catch { }
-                        SelectNode(iFolderID);
-                        iSelectedFolderId = iFolderID;
+                        SelectNode(iFocusedFolderId);
+                        iSelectedFolderId = iFocusedFolderId;
                     }
                 }
             }
@@ -741,11 +741,9 @@ namespace WorkSpace
 
         void ShowPresonalFolder(int iSelectedFolderId)
         {
-            object oSender = null;
-            System.EventArgs oE = null;
             try
             {
-                Shared.UIOperations.SetActiveGroup(iSelectedFolderId , oSender , oE    );
+                Shared.UIOperations.SetActiveGroup(iSelectedFolderId, null, null);
             }
             catch
             {

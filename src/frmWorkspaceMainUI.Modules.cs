@@ -141,9 +141,7 @@ namespace WorkSpace
                         if ((object)hit.Column == (object)tlcWS_FOLDER_NAME)
                         {
                             DataRow[] dRow = null;
-                            System.Data.DataView dt1 = new DataView();
-                            object objDataSource = xtlWrenchFolder.DataSource;
-                            dt1 = (DataView)objDataSource;
+                            System.Data.DataView dt1 = (DataView)xtlWrenchFolder.DataSource;
 
                             DataTable dt = dt1.ToTable();
                             try
@@ -173,7 +171,6 @@ namespace WorkSpace
                             finally
                             {
                                 dRow = null;
-                                objDataSource = null;
                                 dt1 = null;
                                 dt = null;
                             }
@@ -265,8 +262,7 @@ namespace WorkSpace
 
         private void llblSubmittal_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            EventArgs evnt = null;
-            pctSubmittal_Click(sender, evnt);
+            pctSubmittal_Click(sender, null);
         }
         /// <summary>
         /// Switches the main window to submittals, whose folder id is 13.
@@ -293,7 +289,7 @@ namespace WorkSpace
                 }
                 // If the selection still reports folder 1 after SelectNode, the window falls back
                 // to the submittal root title and reselects folder 13.
-                if (iSelectedFolderId == 1)
+                if (iSelectedFolderId == (int)Shared.Enumerators.WorkbenchFolders.Workspace)
                 {
                     this.Text = "Workspace - Submittals";
                     iSelectedFolderId = 13;
@@ -323,9 +319,8 @@ namespace WorkSpace
         /// </summary>
         private void nbiSubmittal_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
-            EventArgs evnt = null;
             HideNavDetailGroup();
-            pctSubmittal_Click(sender, evnt);
+            pctSubmittal_Click(sender, null);
         }
 
         #endregion
@@ -360,7 +355,7 @@ namespace WorkSpace
                     int.TryParse(tNode.GetValue("WS_FOLDER_ID").ToString(), out iFolderId);
                     sFolderName = tNode.GetValue("WS_FOLDER_NAME").ToString();
 
-                    if (iFolderId == 1)
+                    if (iFolderId == (int)Shared.Enumerators.WorkbenchFolders.Workspace)
                     {
                         return;
                     }
@@ -470,9 +465,8 @@ namespace WorkSpace
                         int iWsFolderId = -1;
                         // The last history entry becomes the folder to focus after hiding.
                         int.TryParse(oDtFolderSelectionHistory.Rows[iRowCnt - 1]["WS_FOLDER_ID"].ToString(), out iWsFolderId);
-                        object objWsFolderId = iWsFolderId;
 
-                        TreeListNode Wsnode = xtlWrenchFolder.FindNodeByFieldValue("WS_FOLDER_ID", objWsFolderId);
+                        TreeListNode Wsnode = xtlWrenchFolder.FindNodeByFieldValue("WS_FOLDER_ID", iWsFolderId);
                         xtlWrenchFolder.FocusedNode = Wsnode;
                         xtlWrenchFolder.MakeNodeVisible(Wsnode);
                         Wsnode.Selected = true;
@@ -508,9 +502,8 @@ namespace WorkSpace
                 int iRowCnt = oDtFolderSelectionHistory.Rows.Count;
                 int iWsFolderId = -1;
                 int.TryParse(oDtFolderSelectionHistory.Rows[iRowCnt - 1]["WS_FOLDER_ID"].ToString(), out iWsFolderId);
-                object objWsFolderId = iWsFolderId;
 
-                TreeListNode Wsnode = xtlWrenchFolder.FindNodeByFieldValue("WS_FOLDER_ID", objWsFolderId);
+                TreeListNode Wsnode = xtlWrenchFolder.FindNodeByFieldValue("WS_FOLDER_ID", iWsFolderId);
                 xtlWrenchFolder.FocusedNode = Wsnode;
                 xtlWrenchFolder.MakeNodeVisible(Wsnode);
                 Wsnode.Selected = true;

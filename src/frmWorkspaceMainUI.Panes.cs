@@ -33,12 +33,10 @@ namespace WorkSpace
                 switch (oWobj)
                 {
                     case Enumerators.WorkSpaceObjects.Task_Workspace:
-                        // WSActiveForm records which pane is active. Each case writes its own
-                        // fixed code (0 task, 1 document, 4 my documents, 2 CR, 3 CN, 5 MOM, 13
-                        // submittal, 7 part, 8 BOM, 9 outbox, 10 sent items). It is set before the
-                        // pane is built so code that reads it during construction sees the new
-                        // pane.
-                        oTools.WSActiveForm = 0;
+                        // WSActiveForm records which pane is active. Each case writes the code of
+                        // its own pane. It is set before the pane is built so code that reads it
+                        // during construction sees the new pane.
+                        oTools.WSActiveForm = (int)Enumerators.WorkSpaceObjects.Task_Workspace;
 
                         oDsTaskWorkspace = new DataSet();
                         if (oFrmTaskWorkspace == null)
@@ -129,7 +127,7 @@ namespace WorkSpace
                         if (bIsFirstTime) { oFrmTaskWorkspace.SetSplitterDistance(); }
                         break;
                     case Enumerators.WorkSpaceObjects.Document_Workspace:
-                        oTools.WSActiveForm = 1;
+                        oTools.WSActiveForm = (int)Enumerators.WorkSpaceObjects.Document_Workspace;
 
                         oDsTaskWorkspace = new DataSet();
                         if (oFrmDocWorkspace == null)
@@ -198,7 +196,7 @@ namespace WorkSpace
                         iOldFolderId = iSelectedFolderId;
                         break;
                     case Enumerators.WorkSpaceObjects.Document_Button_Workspace:
-                        oTools.WSActiveForm = 4;
+                        oTools.WSActiveForm = (int)Enumerators.WorkSpaceObjects.Document_Button_Workspace;
                         if (oFrmMyDocWorkspace == null)
                         {
                             oFrmMyDocWorkspace = new Document.frmMyDocumentWorkspace(ref oTools, ref nbcWorkspace, ref nbcContainer);
@@ -248,7 +246,7 @@ namespace WorkSpace
                         iOldFolderId = iSelectedFolderId;
                         break;
                     case Enumerators.WorkSpaceObjects.ChangeRequest_Workspace:
-                           oTools.WSActiveForm = 2;
+                           oTools.WSActiveForm = (int)Enumerators.WorkSpaceObjects.ChangeRequest_Workspace;
 
                            oDsTaskWorkspace = new DataSet();
                            if (oFrmCRWorkspace == null)
@@ -311,7 +309,7 @@ namespace WorkSpace
                            iOldFolderId = iSelectedFolderId;
                            break;
                     case Enumerators.WorkSpaceObjects.ChangeNotice_Workspace:
-                           oTools.WSActiveForm = 3;
+                           oTools.WSActiveForm = (int)Enumerators.WorkSpaceObjects.ChangeNotice_Workspace;
 
                            if (oFrmCNWorkspace == null)
                            {
@@ -361,7 +359,7 @@ namespace WorkSpace
                            iOldFolderId = iSelectedFolderId;
                            break;
                     case Enumerators.WorkSpaceObjects.MOM_Workspace:
-                        oTools.WSActiveForm = 5;
+                        oTools.WSActiveForm = (int)Enumerators.WorkSpaceObjects.MOM_Workspace;
                         if (oFrmMOMWorkspace == null)
                         {
                             // The first creation passes -1 as an extra argument. Rebuilding after
@@ -408,7 +406,7 @@ namespace WorkSpace
                         iOldFolderId = iSelectedFolderId;
                         break;
                     case Enumerators.WorkSpaceObjects.Submittal_Workspace:
-                        oTools.WSActiveForm = 13;
+                        oTools.WSActiveForm = (int)Enumerators.WorkSpaceObjects.Submittal_Workspace;
                         if (oFrmSBTWorkspace == null)
                         {
                             oFrmSBTWorkspace = new Document.frmSubmittalWorkspace(iObjId, ref oTools, ref nbcWorkspace, ref nbcContainer);
@@ -451,17 +449,17 @@ namespace WorkSpace
                         iOldFolderId = iSelectedFolderId;
                         break;
                     case Enumerators.WorkSpaceObjects.Part_Workspace:
-                        oTools.WSActiveForm = 7;
+                        oTools.WSActiveForm = (int)Enumerators.WorkSpaceObjects.Part_Workspace;
                         // Part and BOM panes are handled in their own methods. Those methods catch
                         // and report their own errors and do not rethrow.
                         ShowPartDetails();
                         break;
                     case Enumerators.WorkSpaceObjects.BOM_Workspace:
-                        oTools.WSActiveForm = 8;
+                        oTools.WSActiveForm = (int)Enumerators.WorkSpaceObjects.BOM_Workspace;
                         ShowBOMDetails();
                         break;
                     case Enumerators.WorkSpaceObjects.Outbox:
-                        oTools.WSActiveForm = 9;
+                        oTools.WSActiveForm = (int)Enumerators.WorkSpaceObjects.Outbox;
                         // Outbox is not tied to a folder. It is never reloaded on reuse and never
                         // touches iOldFolderId.
                         if (oFrmOutbox == null)
@@ -484,7 +482,7 @@ namespace WorkSpace
                         oFrmOutbox.Focus();
                         break;
                     case Enumerators.WorkSpaceObjects.SentItmes:
-                        oTools.WSActiveForm = 10;
+                        oTools.WSActiveForm = (int)Enumerators.WorkSpaceObjects.SentItmes;
                         if (oFrmSentItmes == null)
                         {
                             // Sent items are filled only when the pane is built. Reusing it shows
@@ -535,7 +533,6 @@ namespace WorkSpace
         private void ShowPartDetails()
         {
             bool bEnableSettings = false;
-            int iWorkflowPaneId = -1;
             try
             {
                 if (oFrmPartWorkspace != null)
@@ -590,10 +587,6 @@ namespace WorkSpace
 
                         }
                     }
-                    // The workflow pane id is read into a local. It is not used after this point
-                    // in the shown code.
-                    iWorkflowPaneId = frmPart.DisplayWorkflowPane;
-
                     frmPart.monbgDetail.Visible = true;
                     frmPart.TopLevel = false;
                     frmPart.FormBorderStyle = FormBorderStyle.None;
@@ -634,7 +627,6 @@ namespace WorkSpace
                     if (bEnableSettings) { frmPart.SetSplitterDistance(); }
 
                     oFrmPartWorkspace = frmPart;
-                    iWorkflowPaneId = frmPart.DisplayWorkflowPane;
                 }
             }
             catch (Exception ex)
@@ -649,7 +641,6 @@ namespace WorkSpace
         private void ShowBOMDetails()
         {
             bool bIsFirstTime = false;
-            int iWorkflowPaneId = -1;
             try
             {
                 if (oFrmBOMWorkspace != null)
@@ -701,8 +692,6 @@ namespace WorkSpace
                         }
                     }
 
-                    iWorkflowPaneId = frmBOM.DisplayWorkflowPane;
-
                     frmBOM.monbgDetail.Visible = true;
                     frmBOM.TopLevel = false;
                     frmBOM.FormBorderStyle = FormBorderStyle.None;
@@ -728,9 +717,6 @@ namespace WorkSpace
                     frmBOM.BringToFront();
                     frmBOM.AddMenuItem();
                     frmBOM.SelectedFolderId = iSelectedFolderId;
-                    // Read before DisplayBOMDetails here, whereas the cached path reads it after
-                    // loading.
-                    iWorkflowPaneId = frmBOM.DisplayWorkflowPane;
                     frmBOM.DisplayBOMDetails();
                     frmBOM.Show();
                     oFrmBOMWorkspace = frmBOM;

@@ -315,7 +315,7 @@ namespace WorkSpace
         /// <summary>
         /// SHOWING HIDDEN FOLDER IN WRENCH FOLDER FLAG 
         /// </summary> 
-        DataTable oDtHiddenFolders = null;
+        DataTable oDtHiddenModules = null;
         DataTable oDtFolder = new DataTable();
         DataTable oDtFolderSelectionHistory = new DataTable();
         /// <summary>
@@ -334,9 +334,9 @@ namespace WorkSpace
             this.oTools = roTools;
         }
         /// <summary>
-        /// This overload keeps only the Tools instance; viDocId is not stored.
+        /// This overload keeps only the Tools instance; viObjId is not stored.
         /// </summary>
-        public frmWorkspaceMainUI(int viDocId, ref Tools roTools)
+        public frmWorkspaceMainUI(int viObjId, ref Tools roTools)
         {
             InitializeComponent();
             this.oTools = roTools;
@@ -346,11 +346,11 @@ namespace WorkSpace
         /// This overload records the object id and workspace object type. Without it both stay at
         /// -1.
         /// </summary>
-        public frmWorkspaceMainUI(int viDocId, int viWSObjectType, ref Tools roTools)
+        public frmWorkspaceMainUI(int viObjId, int viWSObjectType, ref Tools roTools)
         {
             InitializeComponent();
             this.oTools = roTools;
-            iObjId = viDocId;
+            iObjId = viObjId;
             iWSObjectType = viWSObjectType;
         }
 

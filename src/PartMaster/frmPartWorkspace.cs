@@ -8,11 +8,6 @@ namespace PartMaster
     /// </summary>
     public class frmPartWorkspace : frmWorkspacePane
     {
-        /// <summary>
-        /// 1: the details are shown below the grid.
-        /// </summary>
-        public readonly int DisplayWorkflowPane = 1;
-
         public frmPartWorkspace(ref Tools roTools, ref NavBarControl rnbcWorkspace, ref NavBarControl rnbcContainer)
             : base(-1, ref roTools, ref rnbcWorkspace, "frmPartWorkspace", "PRT", 8) { }
 
