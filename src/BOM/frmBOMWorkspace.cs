@@ -9,7 +9,7 @@ namespace BOM
     public class frmBOMWorkspace : frmWorkspacePane
     {
         public frmBOMWorkspace(ref Tools roTools, ref NavBarControl rnbcWorkspace, ref NavBarControl rnbcContainer)
-            : base(-1, ref roTools, ref rnbcWorkspace, "frmBOMWorkspace", "BOM", 9) { }
+            : base(-1, ref roTools, ref rnbcWorkspace, "frmBOMWorkspace", "BOM", (int)Enumerators.ChangeCategory.BOM) { }
 
         public void DisplayBOMDetails() { DisplayItems(); }
 

@@ -1,7 +1,2 @@
-namespace Chagemanagement
-{
-    // The namespace is imported by frmWorkspaceMainUI.Events.cs.
-    internal static class ChagemanagementNamespace
-    {
-    }
-}
+// The main window imports this namespace; it uses nothing from it.
+namespace Chagemanagement { }

@@ -9,7 +9,7 @@ namespace ChangeManagement
     public class frmCNWorkspace : frmWorkspacePane
     {
         public frmCNWorkspace(int iObjId, ref Tools roTools, ref NavBarControl rnbcWorkspace, ref NavBarControl rnbcContainer)
-            : base(iObjId, ref roTools, ref rnbcWorkspace, "frmCNWorkspace", "DCN", 5) { }
+            : base(iObjId, ref roTools, ref rnbcWorkspace, "frmCNWorkspace", "DCN", (int)Enumerators.ChangeCategory.ChangeNotice) { }
 
         public void DisplayCNWorkspaceDetails() { DisplayItems(); }
 

@@ -10,7 +10,7 @@ namespace ChangeManagement
     public class frmCRWorkspace : frmWorkspacePane
     {
         public frmCRWorkspace(int iObjId, ref Tools roTools, ref NavBarControl rnbcWorkspace, ref NavBarControl rnbcContainer)
-            : base(iObjId, ref roTools, ref rnbcWorkspace, "frmCRWorkspace", "DCR", 4) { }
+            : base(iObjId, ref roTools, ref rnbcWorkspace, "frmCRWorkspace", "DCR", (int)Enumerators.ChangeCategory.ChangeRequest) { }
 
         public DataSet oDsCRWS { get { return oDsItems; } }
 

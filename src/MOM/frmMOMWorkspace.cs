@@ -12,7 +12,7 @@ namespace MOM
             : this(iObjId, ref roTools, ref rnbcWorkspace) { }
 
         public frmMOMWorkspace(int iObjId, ref Tools roTools, ref NavBarControl rnbcWorkspace)
-            : base(iObjId, ref roTools, ref rnbcWorkspace, "frmMOMWorkspace", "MOM", 6) { }
+            : base(iObjId, ref roTools, ref rnbcWorkspace, "frmMOMWorkspace", "MOM", (int)Enumerators.ChangeCategory.MOM) { }
 
         public void DisplayMOMWorkspaceDetails() { DisplayItems(); }
     }

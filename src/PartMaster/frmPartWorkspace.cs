@@ -9,7 +9,7 @@ namespace PartMaster
     public class frmPartWorkspace : frmWorkspacePane
     {
         public frmPartWorkspace(ref Tools roTools, ref NavBarControl rnbcWorkspace, ref NavBarControl rnbcContainer)
-            : base(-1, ref roTools, ref rnbcWorkspace, "frmPartWorkspace", "PRT", 8) { }
+            : base(-1, ref roTools, ref rnbcWorkspace, "frmPartWorkspace", "PRT", (int)Enumerators.ChangeCategory.Part) { }
 
         public void DisplayPartDetails() { DisplayItems(); }
 

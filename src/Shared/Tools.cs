@@ -150,10 +150,9 @@ namespace Shared
         /// </summary>
         public int ExecuteSQL(object oNative, string[] asSql, ref string[] rasOut, ref string rsErr)
         {
-            DbProviderFactory oFactory;
             try
             {
-                using (DbConnection oConnection = OpenConnection(oNative, out oFactory))
+                using (DbConnection oConnection = OpenConnection(oNative, out _))
                 using (DbTransaction oTransaction = oConnection.BeginTransaction())
                 {
                     foreach (string sSql in asSql)
@@ -180,10 +179,9 @@ namespace Shared
         /// </summary>
         public int GetFieldValue(string sSql, ref string rsValue, ref string rsActualValue)
         {
-            DbProviderFactory oFactory;
             try
             {
-                using (DbConnection oConnection = OpenConnection(Native, out oFactory))
+                using (DbConnection oConnection = OpenConnection(Native, out _))
                 {
                     DbCommand oCommand = oConnection.CreateCommand();
                     oCommand.CommandText = sSql;

@@ -1,7 +1,2 @@
-namespace WBS
-{
-    // The namespace is imported by frmWorkspaceMainUI.Events.cs.
-    internal static class WBSNamespace
-    {
-    }
-}
+// The main window imports this namespace; it uses nothing from it.
+namespace WBS { }
