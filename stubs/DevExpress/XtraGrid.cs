@@ -215,7 +215,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     }
 }
 
-// frmWorkspaceMainUI.Modules.cs imports these two namespaces; they hold the print and menu options.
+// The main window imports these two namespaces, so the print and menu options live in them.
 namespace DevExpress.XtraGrid.Views.BandedGrid
 {
     public class GridOptionsPrint { public bool AutoWidth { get; set; } = true; }
@@ -662,11 +662,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             f.Show(grid?.FindForm());
         }
 
-        static string Path2(string path) { return path.Replace('\\', Path.DirectorySeparatorChar); }
+        static string ToLocalPath(string path) { return path.Replace('\\', Path.DirectorySeparatorChar); }
 
         public void SaveLayoutToXml(string xmlFile)
         {
-            string p = Path2(xmlFile);
+            string p = ToLocalPath(xmlFile);
             string dir = Path.GetDirectoryName(p);
             if (!string.IsNullOrEmpty(dir)) Directory.CreateDirectory(dir);
             new XElement("GridView",
@@ -681,7 +681,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void RestoreLayoutFromXml(string xmlFile)
         {
-            XElement x = XElement.Load(Path2(xmlFile));
+            XElement x = XElement.Load(ToLocalPath(xmlFile));
             Init++;
             rowHeight = (int)x.Attribute("RowHeight");
             OptionsView.ShowAutoFilterRow = (bool)x.Attribute("ShowAutoFilterRow");

@@ -173,11 +173,11 @@ namespace DevExpress.XtraTreeList
             // Mono's TreeView raises Click before it selects the node; callers expect the new selection.
             tv.Click += (s, e) => BeginInvoke((Action)(() => OnClick(e)));
             tv.DoubleClick += (s, e) => OnDoubleClick(e);
-            tv.MouseDown += (s, e) => OnMouseDown(Shift(e));
-            tv.MouseUp += (s, e) => OnMouseUp(Shift(e));
-            tv.MouseMove += (s, e) => OnMouseMove(Shift(e));
-            tv.MouseClick += (s, e) => OnMouseClick(Shift(e));
-            tv.MouseDoubleClick += (s, e) => OnMouseDoubleClick(Shift(e));
+            tv.MouseDown += (s, e) => OnMouseDown(ToTreeListCoordinates(e));
+            tv.MouseUp += (s, e) => OnMouseUp(ToTreeListCoordinates(e));
+            tv.MouseMove += (s, e) => OnMouseMove(ToTreeListCoordinates(e));
+            tv.MouseClick += (s, e) => OnMouseClick(ToTreeListCoordinates(e));
+            tv.MouseDoubleClick += (s, e) => OnMouseDoubleClick(ToTreeListCoordinates(e));
         }
 
         public event BeforeFocusNodeEventHandler BeforeFocusNode;
@@ -225,7 +225,7 @@ namespace DevExpress.XtraTreeList
         public void BeginInit() { init++; }
         public void EndInit() { if (--init == 0) RefreshDataSource(); }
 
-        MouseEventArgs Shift(MouseEventArgs e) { return new MouseEventArgs(e.Button, e.Clicks, e.X + tv.Left, e.Y + tv.Top, e.Delta); }
+        MouseEventArgs ToTreeListCoordinates(MouseEventArgs e) { return new MouseEventArgs(e.Button, e.Clicks, e.X + tv.Left, e.Y + tv.Top, e.Delta); }
 
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); tv.Focus(); }
         protected override void OnContextMenuStripChanged(EventArgs e) { base.OnContextMenuStripChanged(e); tv.ContextMenuStrip = ContextMenuStrip; }
