@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# ./start.sh [login]: starts the database (keeping its data), builds and runs the workspace.
+# ./start.sh [login [object-id object-type]]: starts the database (keeping its data), builds and runs the workspace.
 # The database keeps running afterwards, so that its data can be changed between runs.
 set -e
 source "$(dirname "$0")/setup.sh"

@@ -45,7 +45,7 @@ namespace WorkSpace.Tests
         }
 
         /// <summary>The TYPE of the Sent Items views.</summary>
-        public const int T = (int)Tools.FileFor.SendItemWorkgroup;
+        public const int SentItemsViewType = (int)Tools.FileFor.SendItemWorkgroup;
 
         /// <summary>A new login with a quote in it, as in O'Neil.</summary>
         public static string Login() { return "o'" + Guid.NewGuid().ToString("N").Substring(0, 12); }

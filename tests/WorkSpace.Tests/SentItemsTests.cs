@@ -37,7 +37,7 @@ namespace WorkSpace.Tests
                 if (oText != null) { lstShown.Add((string)oText.GetValue(oBox)); oBox.DialogResult = eAnswer; return; }
                 lstShown.Add(oBox.GetType().Name + (oBox is frmObjectDetails && F<ListView>(oBox, "lvwDetails").Items.Count == 0 ? " without record" : ""));
                 if (oFill == null) oBox.Close();
-                else { oFill(oBox); ((Button)oBox.AcceptButton).PerformClick(); }
+                else { oFill(oBox); oBox.AcceptButton.PerformClick(); }
             };
             oTimer.Start();
         }
@@ -217,7 +217,7 @@ namespace WorkSpace.Tests
             Call(f, "tsmCustomViews_Click");
             oFill = null;
             Assert.Equal(Get(o, "*,SELECT FILE_ID FROM WS_VIEWS WHERE VIEW_NAME = " + Q("Mine " + sLogin)).Tables[0].Rows[0][0],
-                Get(o, "*,SELECT FILE_ID FROM WS_USER_DEFAULT_VIEWS WHERE TYPE = " + T + " AND LOGIN_NAME = " + Q(sLogin)).Tables[0].Rows[0][0]);
+                Get(o, "*,SELECT FILE_ID FROM WS_USER_DEFAULT_VIEWS WHERE TYPE = " + SentItemsViewType + " AND LOGIN_NAME = " + Q(sLogin)).Tables[0].Rows[0][0]);
             Call(f, "tsmNormal_Click");
             Assert.True(F<DevExpress.XtraGrid.Columns.GridColumn>(f, "gcOrderNo").Visible);
             // The private view is in the View menu and applies its layout.
@@ -294,7 +294,7 @@ namespace WorkSpace.Tests
 
             Select(f, "TSK");
             Call(f, "tsmAddTimeSheet_Click");
-            ((Button)Application.OpenForms.OfType<Timesheet.frmWorkspaceDetails>().Single().AcceptButton).PerformClick();
+            Application.OpenForms.OfType<Timesheet.frmWorkspaceDetails>().Single().AcceptButton.PerformClick();
             Assert.Equal("TSK " + iTask, Get(o, "*,SELECT OBJECT_TYPE, OBJECT_ID FROM TIMESHEET WHERE LOGIN_NAME = " + Q(sLogin)).Tables[0].Rows.Cast<DataRow>().Single().ItemArray.Aggregate("", (a, v) => (a + " " + v).Trim()));
             Select(f, "MOM");
             Click(F<NavBarItem>(oMain, "nbiTimesheetSentItems"));
